@@ -7,7 +7,7 @@ using System.IO;
 using System.Runtime.CompilerServices;
 using System.Web;
 using System.Windows.Forms;
-using Excel;
+using ExcelDataReader;
 using VideoConverterExpert;
 using VideoConverterExpert.Properties;
 using App.Localization;
@@ -83,35 +83,7 @@ namespace VideoConverterExpert
 
 				JoinArgsHelper jah = new JoinArgsHelper(videoTable);
 
-				DrawTextArgs drawtexta = new DrawTextArgs();
-				drawtexta.drawText = Settings.Default.OFDrawText;
-				drawtexta.drawTextFrom = Settings.Default.OFDrawTextFrom;
-				drawtexta.drawTextShadow = Settings.Default.OFDrawTextShadow;
-				drawtexta.drawTextTo = Settings.Default.OFDrawTextTo;
-				drawtexta.drawTextText = Settings.Default.OFDrawTextText;
-				drawtexta.drawTextFromTime = Settings.Default.OFDrawTextFromTime;
-				drawtexta.drawTextToTime = Settings.Default.OFDrawTextToTime;
-				drawtexta.drawTextFont = Settings.Default.OFDrawTextFont;
-				drawtexta.drawTextFontColor = Settings.Default.OFDrawTextFontColor;
-				drawtexta.drawTextShadowColor = Settings.Default.OFDrawTextShadowColor;
-				drawtexta.drawTextX = Settings.Default.OFDrawTextX;
-				drawtexta.drawTextY = Settings.Default.OFDrawTextY;
-				drawtexta.drawTextFontSize = Settings.Default.OFDrawTextFontSize;
-				drawtexta.scrollText = Settings.Default.OFDrawTextScroll;
-				drawtexta.scrollTextSpeed = Settings.Default.OFDrawTextScrollSpeed;
-
-				OverlayArgs oa = new OverlayArgs();
-				oa.Overlay = Settings.Default.OFOverlay;
-				oa.OverlayImageFile = Settings.Default.OFOverlayImageFile;
-				oa.OverlayX = Settings.Default.OFOverlayX;
-				oa.OverlayY = Settings.Default.OFOverlayY;
-
-				ja = jah.GetJoinArgs(extension: extension, ffMpegParameters: ffMpegParameters, first_Pass_Parameters: Settings.Default.OF1stPassParameters, second_Pass_Parameters: Settings.Default.OF2ndPassParameters,
-					videoBitrate: Settings.Default.OFVideoBitrate, frameRate: Settings.Default.OFFrameRate, videoSize: Settings.Default.OFVideoSize, aspectRatio: Settings.Default.OFAspectRatio, twoPass: Settings.Default.OFTwoPass,
-					deinterlace: Settings.Default.OFDeinterlace, audioBitrate: Settings.Default.OFAudioBitrate, sampleRate: Settings.Default.OFSampleRate, audioChannels: Settings.Default.OFAudioChannels, volume: Settings.Default.OFVolume,
-					audioNormalize: Settings.Default.OFAudioNormalize, mute: Settings.Default.OFMute, keepMetaData: Settings.Default.OFKeepMetadata, fadeIn: Settings.Default.FadeIn, fadeOut: Settings.Default.FadeOut, fadeInSecondsVal: Settings.Default.FadeInSecondsVal,
-					fadeOutSecondsVal: Settings.Default.FadeOutSecondsVal, replaceAudio: Settings.Default.OFReplaceAudio, mixAudio: Settings.Default.OFMixAudio, mixVolume: Settings.Default.OFMixVolume, mixAudioFiles: Settings.Default.OFMixAudioFIle,
-					drawTextArgs: drawtexta, overlayArgs: oa, quickJoin: Settings.Default.OFQuickJoin, crf: Settings.Default.OFCRF);
+				ja = GetJoinArgsFromSettings(jah, extension, ffMpegParameters);
 
 				// The value "-1" marks an output name that was declined, and no encoding takes
 				// place.
@@ -400,6 +372,45 @@ namespace VideoConverterExpert
 					}
 				}
 			}
+		}
+
+		/// <summary>
+		/// The join's command from the output options in the settings, for the join and for each
+		/// job of a batch.
+		/// </summary>
+		private JoinArgs GetJoinArgsFromSettings(JoinArgsHelper jah, string extension, string ffMpegParameters)
+		{
+			JoinArgs ja = null;
+			DrawTextArgs drawtexta = new DrawTextArgs();
+			drawtexta.drawText = Settings.Default.OFDrawText;
+			drawtexta.drawTextFrom = Settings.Default.OFDrawTextFrom;
+			drawtexta.drawTextShadow = Settings.Default.OFDrawTextShadow;
+			drawtexta.drawTextTo = Settings.Default.OFDrawTextTo;
+			drawtexta.drawTextText = Settings.Default.OFDrawTextText;
+			drawtexta.drawTextFromTime = Settings.Default.OFDrawTextFromTime;
+			drawtexta.drawTextToTime = Settings.Default.OFDrawTextToTime;
+			drawtexta.drawTextFont = Settings.Default.OFDrawTextFont;
+			drawtexta.drawTextFontColor = Settings.Default.OFDrawTextFontColor;
+			drawtexta.drawTextShadowColor = Settings.Default.OFDrawTextShadowColor;
+			drawtexta.drawTextX = Settings.Default.OFDrawTextX;
+			drawtexta.drawTextY = Settings.Default.OFDrawTextY;
+			drawtexta.drawTextFontSize = Settings.Default.OFDrawTextFontSize;
+			drawtexta.scrollText = Settings.Default.OFDrawTextScroll;
+			drawtexta.scrollTextSpeed = Settings.Default.OFDrawTextScrollSpeed;
+
+			OverlayArgs oa = new OverlayArgs();
+			oa.Overlay = Settings.Default.OFOverlay;
+			oa.OverlayImageFile = Settings.Default.OFOverlayImageFile;
+			oa.OverlayX = Settings.Default.OFOverlayX;
+			oa.OverlayY = Settings.Default.OFOverlayY;
+
+			ja = jah.GetJoinArgs(extension: extension, ffMpegParameters: ffMpegParameters, first_Pass_Parameters: Settings.Default.OF1stPassParameters, second_Pass_Parameters: Settings.Default.OF2ndPassParameters,
+				videoBitrate: Settings.Default.OFVideoBitrate, frameRate: Settings.Default.OFFrameRate, videoSize: Settings.Default.OFVideoSize, aspectRatio: Settings.Default.OFAspectRatio, twoPass: Settings.Default.OFTwoPass,
+				deinterlace: Settings.Default.OFDeinterlace, audioBitrate: Settings.Default.OFAudioBitrate, sampleRate: Settings.Default.OFSampleRate, audioChannels: Settings.Default.OFAudioChannels, volume: Settings.Default.OFVolume,
+				audioNormalize: Settings.Default.OFAudioNormalize, mute: Settings.Default.OFMute, keepMetaData: Settings.Default.OFKeepMetadata, fadeIn: Settings.Default.FadeIn, fadeOut: Settings.Default.FadeOut, fadeInSecondsVal: Settings.Default.FadeInSecondsVal,
+				fadeOutSecondsVal: Settings.Default.FadeOutSecondsVal, replaceAudio: Settings.Default.OFReplaceAudio, mixAudio: Settings.Default.OFMixAudio, mixVolume: Settings.Default.OFMixVolume, mixAudioFiles: Settings.Default.OFMixAudioFIle,
+				drawTextArgs: drawtexta, overlayArgs: oa, quickJoin: Settings.Default.OFQuickJoin, crf: Settings.Default.OFCRF);
+			return ja;
 		}
 		#endregion
     }

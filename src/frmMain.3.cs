@@ -26,7 +26,6 @@ namespace VideoConverterExpert
             string options = " ";
             JoinArgs ja = null;
             string InitialExplicitOutputFile = "";
-            lstBatchResult.Clear();
             if (ConversionStarted)
             {
                 // The pause only happens while an encoder process is alive. Otherwise the method
@@ -63,6 +62,7 @@ namespace VideoConverterExpert
                 return;
             }
             // Start Conversion
+            lstBatchResult.Clear();
             ConversionStopped = false;
             ConversionStarted = true;
             progressTimer.Enabled = true;
@@ -282,7 +282,7 @@ namespace VideoConverterExpert
                         if (VideoConverterExpert.Properties.Settings.Default.CopyEXIF)
                         {
                             Process pr = new Process();
-                            pr.StartInfo.FileName = "\"" + Path.Combine(Application.StartupPath, "exiftool.exe") + "\"";
+                            pr.StartInfo.FileName = Path.Combine(Application.StartupPath, "exiftool.exe");
                             pr.StartInfo.Arguments = "-tagsfromfile \"" + ja.InputFiles[0] + "\" -exif \"" + FirstOutputFile + "\"";
                             pr.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
                             pr.StartInfo.UseShellExecute = true;
@@ -526,6 +526,7 @@ namespace VideoConverterExpert
             // Counts timer ticks. It is reset to zero when the batch ends.
             ConversionProgressTime++;
             TimeSpan t = new TimeSpan(0, 0, ConversionProgressTime);
+            conversionStatusLabel.Text = t.ToString();
         }
 
         public void CreateFFMpegProcess()
@@ -550,11 +551,11 @@ namespace VideoConverterExpert
             // A setting of 1 selects the 64-bit encoder. Any other value selects the 32-bit one.
             if (VideoConverterExpert.Properties.Settings.Default.FFMPEG64Bit == 1)
             {
-                psFFMpeg.StartInfo.FileName = "ffmpeg64 ";
+                psFFMpeg.StartInfo.FileName = "ffmpeg64";
             }
             else
             {
-                psFFMpeg.StartInfo.FileName = "ffmpeg32 ";
+                psFFMpeg.StartInfo.FileName = "ffmpeg32";
             }
             psFFMpeg.StartInfo.CreateNoWindow = true;
             // Redirecting output requires UseShellExecute to be false. The encoder reports its
@@ -587,10 +588,10 @@ namespace VideoConverterExpert
                 try
                 {
                     // Parses a progress line such as "time=00:01:23.45 bitrate=...": hours 0,
-                    // minutes 1 and seconds 23 give 83, the first digit after the dot gives 4, so
-                    // 834 is added to previousCompletedSecs. The unit is tenths of a second, not
-                    // seconds. Lines whose time does not fit the HH:MM:SS.d layout are dropped by
-                    // the empty catch.
+                    // minutes 1 and seconds 23 give 83, the two digits after the dot give 450
+                    // milliseconds, so 83450 is added to previousCompletedSecs. The unit is
+                    // milliseconds, as the bars are scaled. Lines whose time does not fit the
+                    // HH:MM:SS.dd layout are dropped by the empty catch.
                     int position = s.LastIndexOf("time=") + ("time=").Length;
                     int position2 = s.IndexOf(" ", position);
                     string strtime = s.Substring(position, position2 - position + 1);
@@ -599,8 +600,8 @@ namespace VideoConverterExpert
                         int.Parse(strtime.Substring(3, 2)),
                         int.Parse(strtime.Substring(6, 2)));
                     int secs = (int)ts.TotalSeconds;
-                    int millis = int.Parse(strtime.Substring(9, 1));
-                    CompletedSecs = previousCompletedSecs + (secs * 10 + millis);
+                    int millis = int.Parse(strtime.Substring(9, 2)) * 10;
+                    CompletedSecs = previousCompletedSecs + (secs * 1000 + millis);
 
                     ffmpegWorker.ReportProgress(0, CompletedSecs);
                 }

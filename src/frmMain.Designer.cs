@@ -19,10 +19,11 @@ namespace VideoConverterExpert {
             removeButton = new GlowButton.GlowButton();
             clearButton = new GlowButton.GlowButton();
             folderBrowser = new System.Windows.Forms.FolderBrowserDialog();
-            saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
+            saveVideoDialog = new System.Windows.Forms.SaveFileDialog();
             timer1 = new System.Windows.Forms.Timer(components);
             timer2 = new System.Windows.Forms.Timer(components);
             timer3 = new System.Windows.Forms.Timer(components);
+            previewTimer = new System.Windows.Forms.Timer(components);
             previewBox = new System.Windows.Forms.PictureBox();
             mediaPanel = new System.Windows.Forms.Panel();
             seekSlider = new MediaSlider.MediaSlider();
@@ -202,6 +203,7 @@ namespace VideoConverterExpert {
             playButton.Name = "btnMute";
             playButton.Tag = "Mute";
             toolTipHelp.SetToolTip(playButton, resources.GetString("btnMute.ToolTip"));
+            playButton.Click += new System.EventHandler(btnMute_Click);
             // 
             // pauseButton
             // 
@@ -225,6 +227,7 @@ namespace VideoConverterExpert {
             pauseButton.Name = "btnStop";
             pauseButton.Tag = "Stop";
             toolTipHelp.SetToolTip(pauseButton, resources.GetString("btnStop.ToolTip"));
+            pauseButton.Click += new System.EventHandler(btnStop_Click);
             // 
             // addButton
             // 
@@ -248,6 +251,7 @@ namespace VideoConverterExpert {
             addButton.Name = "btnPlay";
             addButton.Tag = "Play/Pause";
             toolTipHelp.SetToolTip(addButton, resources.GetString("btnPlay.ToolTip"));
+            addButton.Click += new System.EventHandler(btnPlay_Click);
             // 
             // removeButton
             // 
@@ -271,6 +275,7 @@ namespace VideoConverterExpert {
             removeButton.Name = "btnFastForward";
             removeButton.Tag = "Fast Forward";
             toolTipHelp.SetToolTip(removeButton, resources.GetString("btnFastForward.ToolTip"));
+            removeButton.Click += new System.EventHandler(btnFastForward_Click);
             // 
             // clearButton
             // 
@@ -294,6 +299,7 @@ namespace VideoConverterExpert {
             clearButton.Name = "btnRewind";
             clearButton.Tag = "Reverse";
             toolTipHelp.SetToolTip(clearButton, resources.GetString("btnRewind.ToolTip"));
+            clearButton.Click += new System.EventHandler(btnRewind_Click);
             // 
             // timer1
             // 
@@ -309,6 +315,11 @@ namespace VideoConverterExpert {
             // 
             timer3.Interval = 30000;
             timer3.Tick += new System.EventHandler(timer3_Tick);
+            // 
+            // previewTimer
+            // 
+            previewTimer.Interval = 500;
+            previewTimer.Tick += new System.EventHandler(previewTimer_Tick);
             // 
             // previewBox
             // 
@@ -371,6 +382,7 @@ namespace VideoConverterExpert {
             seekSlider.TrackShadowColor = System.Drawing.Color.DarkGray;
             seekSlider.TrackStyle = MediaSlider.MediaSlider.TrackType.Progress;
             seekSlider.Value = 127;
+            seekSlider.ValueChanged += new System.EventHandler(msVolume_ValueChanged);
             // 
             // volumeSlider
             // 
@@ -412,6 +424,7 @@ namespace VideoConverterExpert {
             volumeSlider.TrackShadowColor = System.Drawing.Color.DarkGray;
             volumeSlider.TrackStyle = MediaSlider.MediaSlider.TrackType.Progress;
             volumeSlider.Value = 0;
+            volumeSlider.Scroll += new System.EventHandler(msPosition_Scroll);
             // 
             // durationLabel
             // 
@@ -503,12 +516,14 @@ namespace VideoConverterExpert {
             resources.ApplyResources(tsbPause, "tsbCutPlayPreview");
             tsbPause.Image = App.Localization.ImageResources.media_play;
             tsbPause.Name = "tsbCutPlayPreview";
+            tsbPause.Click += new System.EventHandler(btnPlay_Click);
             // 
             // tsbStop
             // 
             resources.ApplyResources(tsbStop, "tsbStopPreview");
             tsbStop.Image = App.Localization.ImageResources.media_stop;
             tsbStop.Name = "tsbStopPreview";
+            tsbStop.Click += new System.EventHandler(btnStop_Click);
             // 
             // playMenuSeparator
             // 

@@ -225,6 +225,7 @@ namespace VideoConverterExpert
             ffmpegWorker.WorkerSupportsCancellation = true;
             AssignJoinArgs();
             frmBatchJoin.SetupDataTable();
+            LoadMenuSettings();
             if (Settings.Default.CheckWeek)
             {
                 UpdateHelper.InitializeCheckVersionWeek();

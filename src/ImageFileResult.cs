@@ -1,0 +1,26 @@
+using System.Drawing;
+using System.IO;
+
+namespace VideoConverterExpert
+{
+    /// <summary>
+    /// The frame of a video at a position, scaled to the given size by the encoder. Img is null
+    /// when the frame can't be had.
+    /// </summary>
+    public class ImageFileResult
+    {
+        public Image Img;
+
+        public ImageFileResult(string filepath, string position, int width, int height)
+        {
+            string imagefile = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".png");
+            FFMPEGInfo.RunEncoder("-y -ss " + position + " -i \"" + filepath + "\" -frames:v 1 -s " + width + "x" + height + " \"" + imagefile + "\"");
+            if (File.Exists(imagefile))
+            {
+                // Read into memory so the file can be deleted at once.
+                Img = Image.FromStream(new MemoryStream(File.ReadAllBytes(imagefile)));
+                File.Delete(imagefile);
+            }
+        }
+    }
+}

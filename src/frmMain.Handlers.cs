@@ -1,0 +1,388 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Web;
+using System.Windows.Forms;
+using App.Localization;
+using ExcelDataReader;
+using LumenWorks.Framework.IO.Csv;
+using VideoConverterExpert.Properties;
+
+namespace VideoConverterExpert
+{
+    public partial class frmMain : CustomForm
+    {
+        private System.Windows.Forms.Timer previewTimer;
+        // Seconds of each video that a test convert joins; 0 for a whole join.
+        public int TestConvertSecs = 0;
+        private int shownPreviewMsecs = -1;
+
+        private void ResizeControls()
+        {
+            // The list and the preview start under the tool bar, whatever height it has here.
+            int top = mainToolStrip.Bottom;
+            dgVideo.SetBounds(0, top, previewBox.Left - 4, mainStatusBar.Top - top);
+            previewBox.SetBounds(previewBox.Left, top, previewBox.Width, mediaPanel.Top - top - 4);
+        }
+
+        private void SetupForegroundColor()
+        {
+            dgVideo.DefaultCellStyle.ForeColor = dgVideo.ColumnHeadersDefaultCellStyle.ForeColor;
+        }
+
+        /// <summary>
+        /// Shows the settings in the menus, fills the when-finished and recent drop-downs.
+        /// </summary>
+        private void LoadMenuSettings()
+        {
+            zoomInMenuItem.Checked = Settings.Default.CopyEXIF;
+            zoomOutMenuItem.Checked = Settings.Default.KeepCreationDate;
+            fitMenuItem.Checked = Settings.Default.KeepLastModDate;
+            minimizeMenuItem.Checked = Settings.Default.ShowResultWindow;
+            closeWindowMenuItem.Checked = Settings.Default.ShowTestConvertOptions;
+            fullscreenMenuItem.Checked = Settings.Default.CheckWeek;
+            undoMenuItem.Checked = Settings.Default.FFMPEG64Bit == 1;
+            redoMenuItem.Checked = !undoMenuItem.Checked;
+            // ApplyWhenFinishedAction reads these by position; the last one is never read.
+            foreach (string action in new string[] { "Shut down", "Sleep", "Hibernate", "Log off", "Lock", "Restart", "Exit", "Open the output's folder", "Do nothing" })
+            {
+                ToolStripMenuItem item = new ToolStripMenuItem(Localizer.Translate(action));
+                item.Click += new EventHandler(whenFinishedItem_Click);
+                whenFinishedToolStripMenuItem.DropDownItems.Add(item);
+            }
+            ((ToolStripMenuItem)whenFinishedToolStripMenuItem.DropDownItems[8]).Checked = true;
+            RecentItems.Fill();
+        }
+
+        public void KeepMenuSettings()
+        {
+            Settings.Default.CopyEXIF = zoomInMenuItem.Checked;
+            Settings.Default.KeepCreationDate = zoomOutMenuItem.Checked;
+            Settings.Default.KeepLastModDate = fitMenuItem.Checked;
+            Settings.Default.ShowResultWindow = minimizeMenuItem.Checked;
+            Settings.Default.ShowTestConvertOptions = closeWindowMenuItem.Checked;
+            Settings.Default.CheckWeek = fullscreenMenuItem.Checked;
+        }
+
+        private void whenFinishedItem_Click(object sender, EventArgs e)
+        {
+            foreach (ToolStripMenuItem item in whenFinishedToolStripMenuItem.DropDownItems)
+            {
+                item.Checked = item == sender;
+            }
+        }
+
+        /// <summary>
+        /// Numbers the rows and shows the count and the total duration in the status bar.
+        /// </summary>
+        private void DataGridViewHighlightRows()
+        {
+            int total = 0;
+            for (int i = 0; i < videoTable.Rows.Count; i++)
+            {
+                videoTable.Rows[i]["ind"] = i + 1;
+                total += (int)videoTable.Rows[i]["durationmsecs"];
+            }
+            statusDurationLabel.Text = Localizer.Translate("Total Videos") + " : " + videoTable.Rows.Count;
+            statusInfoLabel.Text = Localizer.Translate("Total Duration") + " : " + TimeSpan.FromMilliseconds(total).ToString(@"hh\:mm\:ss");
+            SetPreviewEnabled(videoTable.Rows.Count > 0);
+            dgVideo.AutoResizeRows();
+        }
+
+        private void SetPreviewEnabled(bool val)
+        {
+            mediaPanel.Enabled = val;
+            tsbPause.Enabled = val;
+            tsbStop.Enabled = val;
+        }
+
+        #region Adding videos
+
+        private void tsbAdd_ButtonClick(object sender, EventArgs e)
+        {
+            openVideoDialog.FileName = "";
+            openVideoDialog.Multiselect = true;
+            openVideoDialog.Filter = Messages.VideoFilter;
+            if (openVideoDialog.ShowDialog() == DialogResult.OK)
+            {
+                foreach (string filepath in openVideoDialog.FileNames)
+                {
+                    AddFile(filepath);
+                }
+            }
+        }
+
+        private void tsbAdd_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        {
+            // The menu item's text is the file path itself.
+            if (!File.Exists(e.ClickedItem.Text))
+            {
+                Messages.Show(Localizer.Trans("File does not exist !") + "\n\n" + e.ClickedItem.Text);
+                return;
+            }
+            AddFile(e.ClickedItem.Text);
+        }
+
+        private void dgVideo_DragEnter(object sender, DragEventArgs e)
+        {
+            e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Copy : DragDropEffects.None;
+        }
+
+        private void dgVideo_DragOver(object sender, DragEventArgs e)
+        {
+            dgVideo_DragEnter(sender, e);
+        }
+
+        private void dgVideo_DragDrop(object sender, DragEventArgs e)
+        {
+            string[] paths = (string[])e.Data.GetData(DataFormats.FileDrop);
+            foreach (string path in paths)
+            {
+                if (Directory.Exists(path))
+                {
+                    AddFolder(path);
+                }
+                else
+                {
+                    AddFile(path);
+                }
+            }
+        }
+
+        #endregion
+
+        #region Editing the list
+
+        private List<DataRow> SelectedDataRows()
+        {
+            List<DataRow> rows = new List<DataRow>();
+            foreach (DataGridViewRow row in dgVideo.Rows)
+            {
+                if (row.Selected)
+                {
+                    rows.Add(((DataRowView)row.DataBoundItem).Row);
+                }
+            }
+            return rows;
+        }
+
+        private void tsbRemove_Click(object sender, EventArgs e)
+        {
+            foreach (DataRow dr in SelectedDataRows())
+            {
+                videoTable.Rows.Remove(dr);
+            }
+            DataGridViewHighlightRows();
+        }
+
+        private void clearToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            videoTable.Rows.Clear();
+            DataGridViewHighlightRows();
+        }
+
+        /// <summary>
+        /// The mirror of MoveSelectedRowsUp: selected rows move one place down, bottom first; a row
+        /// already at the bottom stays.
+        /// </summary>
+        private void moveDownToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            List<DataRow> drs = SelectedDataRows();
+            List<int> moved = new List<int>();
+            for (int i = drs.Count - 1; i >= 0; i--)
+            {
+                int idx = videoTable.Rows.IndexOf(drs[i]);
+                if (idx < videoTable.Rows.Count - 1 && !moved.Contains(idx + 1))
+                {
+                    DataRow dr = videoTable.NewRow();
+                    dr.ItemArray = drs[i].ItemArray;
+                    videoTable.Rows.Remove(drs[i]);
+                    videoTable.Rows.InsertAt(dr, idx + 1);
+                    idx++;
+                }
+                moved.Add(idx);
+            }
+            dgVideo.ClearSelection();
+            foreach (int idx in moved)
+            {
+                dgVideo.Rows[idx].Selected = true;
+            }
+            DataGridViewHighlightRows();
+        }
+
+        private void selectAllToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            dgVideo.SelectAll();
+        }
+
+        private void unselectAllToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            dgVideo.ClearSelection();
+        }
+
+        private void invertSelectionToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            foreach (DataGridViewRow row in dgVideo.Rows)
+            {
+                row.Selected = !row.Selected;
+            }
+        }
+
+        private void cmsVideos_Opening(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            // The row under the mouse becomes the selection; with none there the menu stays shut.
+            Point p = dgVideo.PointToClient(Control.MousePosition);
+            int row = dgVideo.HitTest(p.X, p.Y).RowIndex;
+            if (row < 0)
+            {
+                e.Cancel = true;
+                return;
+            }
+            dgVideo.ClearSelection();
+            dgVideo.Rows[row].Selected = true;
+        }
+
+        /// <summary>
+        /// The probe result of the first selected row, or null with no selection.
+        /// </summary>
+        private FFMPEGInfo SelectedVideo()
+        {
+            List<DataRow> rows = SelectedDataRows();
+            return rows.Count > 0 ? (FFMPEGInfo)rows[0]["videoinfo"] : null;
+        }
+
+        private void playToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            PlayFile(SelectedVideo());
+        }
+
+        private void openToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            OpenFile(SelectedVideo().Filepath);
+        }
+
+        private void exploreToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ExploreFile(SelectedVideo().Filepath);
+        }
+
+        private void copyFullPathToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Clipboard.SetText(SelectedVideo().Filepath);
+        }
+
+        private void videoInfoToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Messages.Show(SelectedVideo().ToString());
+        }
+
+        private void OpenFile(string filepath)
+        {
+            Process.Start(filepath);
+        }
+
+        private void ExploreFile(string filepath)
+        {
+            Process.Start(new ProcessStartInfo("explorer", String.Format("/e, /select, \"{0}\"", filepath)) { UseShellExecute = true });
+        }
+
+        #endregion
+
+        #region Importing lists
+
+        private void AddFiles(IEnumerable<string> filepaths)
+        {
+            foreach (string filepath in filepaths)
+            {
+                if (File.Exists(filepath.Trim()))
+                {
+                    AddFile(filepath.Trim());
+                }
+            }
+        }
+
+        private string AskImportFile(string filter)
+        {
+            openVideoDialog.FileName = "";
+            openVideoDialog.Multiselect = false;
+            openVideoDialog.Filter = filter;
+            return openVideoDialog.ShowDialog() == DialogResult.OK ? openVideoDialog.FileName : null;
+        }
+
+        private void importVideosFromTextFileToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            string filepath = AskImportFile("Text files|*.txt|All files|*.*");
+            if (filepath != null)
+            {
+                AddFiles(File.ReadAllLines(filepath));
+            }
+        }
+
+        private void importVideosFromCSVFIleToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            string filepath = AskImportFile("CSV files|*.csv|All files|*.*");
+            if (filepath == null)
+            {
+                return;
+            }
+            List<string> paths = new List<string>();
+            using (CsvReader csv = new CsvReader(new StreamReader(filepath), false))
+            {
+                while (csv.ReadNextRecord())
+                {
+                    paths.Add(csv[0]);
+                }
+            }
+            AddFiles(paths);
+        }
+
+        private void importVideosFromExcelFileToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            string filepath = AskImportFile("Excel files|*.xlsx;*.xls|All files|*.*");
+            if (filepath == null)
+            {
+                return;
+            }
+            List<string> paths = new List<string>();
+            using (FileStream stream = File.OpenRead(filepath))
+            using (IExcelDataReader reader = ExcelReaderFactory.CreateReader(stream))
+            {
+                while (reader.Read())
+                {
+                    paths.Add(Convert.ToString(reader.GetValue(0)));
+                }
+            }
+            AddFiles(paths);
+        }
+
+        private void enterListOfVideosToJoinToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            frmInputBox f = new frmInputBox(Localizer.Translate("Enter List of Videos"), Localizer.Translate("One video path on each line :"), "", true);
+            if (f.ShowDialog(this) == DialogResult.OK)
+            {
+                AddFiles(f.txtValue.Lines);
+            }
+        }
+
+        private void saveCurrentSelectionToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            saveVideoDialog.FileName = "";
+            saveVideoDialog.Filter = "Text files|*.txt";
+            if (saveVideoDialog.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+            List<string> paths = new List<string>();
+            foreach (DataRow dr in SelectedDataRows())
+            {
+                paths.Add(((FFMPEGInfo)dr["videoinfo"]).Filepath);
+            }
+            File.WriteAllLines(saveVideoDialog.FileName, paths);
+        }
+
+        #endregion
+    }
+}
