@@ -258,8 +258,10 @@ namespace VideoConverterExpert
             {
                 if (frmProgress.Instance.Visible)
                 {
-                    // Out-of-range values are dropped, because the ProgressBar.Value setter throws
-                    // ArgumentOutOfRangeException below zero or above Maximum.
+                    // The encoder's last time can run a frame past the summed duration, so a value
+                    // above Maximum counts as Maximum. Negative values are dropped, because the
+                    // ProgressBar.Value setter throws ArgumentOutOfRangeException below zero.
+                    barvalue = Math.Min(barvalue, frmProgress.Instance.progressBar1.Maximum);
                     if (barvalue >= 0 && !(barvalue > frmProgress.Instance.progressBar1.Maximum))
                     {
                         frmProgress.Instance.progressBar1.Value = barvalue;

@@ -1,4 +1,6 @@
 using System;
+using System.ComponentModel;
+using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -35,7 +37,10 @@ namespace VideoJoiner.Tests
             {
                 frmMain.Instance.Dispose();
             }
-            Settings.Default.Reset();
+            foreach (SettingsProperty p in Settings.Default.Properties)
+            {
+                Settings.Default[p.Name] = TypeDescriptor.GetConverter(p.PropertyType).ConvertFromInvariantString((string)p.DefaultValue);
+            }
             Settings.Default.ShowMsgOnSuccess = false;
             Settings.Default.ShowResultWindow = false;
             Settings.Default.CheckWeek = false;
@@ -90,12 +95,12 @@ namespace VideoJoiner.Tests
         /// Acts once on the first open form of type T, from a timer, so that a modal dialog
         /// opened after this call is answered.
         /// </summary>
-        public static void Answer<T>(Action<T> act) where T : Form
+        public static void Answer<T>(Action<T> act, string typeName = null) where T : Form
         {
             Timer t = new Timer { Interval = 200 };
             t.Tick += (s, e) =>
             {
-                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && (typeName == null || x.GetType().Name == typeName));
                 if (f != null)
                 {
                     t.Stop();
@@ -103,6 +108,18 @@ namespace VideoJoiner.Tests
                 }
             };
             t.Start();
+        }
+
+        /// <summary>
+        /// Answers the next message box and hands its text to got.
+        /// </summary>
+        public static void AnswerMessage(DialogResult answer, Action<string> got = null)
+        {
+            Answer<Form>(f =>
+            {
+                (got ?? (x => { }))((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
+                f.DialogResult = answer;
+            }, "MessageBoxForm");
         }
 
         public static void Pump(int msecs)

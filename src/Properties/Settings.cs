@@ -20,7 +20,7 @@ namespace VideoConverterExpert.Properties
         [UserScopedSetting, DefaultSettingValue(""), Category("Output")] public string OFCRF { get { return (string)this["OFCRF"]; } set { this["OFCRF"] = value; } }
         [UserScopedSetting, DefaultSettingValue("False"), Category("Output")] public bool OFDeinterlace { get { return (bool)this["OFDeinterlace"]; } set { this["OFDeinterlace"] = value; } }
         [UserScopedSetting, DefaultSettingValue("False"), Category("Output")] public bool OFTwoPass { get { return (bool)this["OFTwoPass"]; } set { this["OFTwoPass"] = value; } }
-        [UserScopedSetting, DefaultSettingValue("-f null"), Category("Output")] public string OF1stPassParameters { get { return (string)this["OF1stPassParameters"]; } set { this["OF1stPassParameters"] = value; } }
+        [UserScopedSetting, DefaultSettingValue("-fps_mode cfr -f null"), Category("Output")] public string OF1stPassParameters { get { return (string)this["OF1stPassParameters"]; } set { this["OF1stPassParameters"] = value; } }
         [UserScopedSetting, DefaultSettingValue(""), Category("Output")] public string OF2ndPassParameters { get { return (string)this["OF2ndPassParameters"]; } set { this["OF2ndPassParameters"] = value; } }
         [UserScopedSetting, DefaultSettingValue(""), Category("Output")] public string OFAudioBitrate { get { return (string)this["OFAudioBitrate"]; } set { this["OFAudioBitrate"] = value; } }
         [UserScopedSetting, DefaultSettingValue(""), Category("Output")] public string OFSampleRate { get { return (string)this["OFSampleRate"]; } set { this["OFSampleRate"] = value; } }
