@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
@@ -37,7 +36,7 @@ namespace VideoConverterExpert
                 {
                     if (Messages.AskYesNo("A new version is available : " + latest + "\n\nOpen the download page ?", Application.ProductName) == DialogResult.Yes)
                     {
-                        Process.Start(Settings.Default.WebPage);
+                        frmMain.OpenFile(Settings.Default.WebPage);
                     }
                 }
                 else if (sayNone)

@@ -279,9 +279,20 @@ namespace VideoConverterExpert
             Messages.Show(SelectedVideo().ToString());
         }
 
-        private void OpenFile(string filepath)
+        /// <summary>
+        /// Opens a file or an address with the system's default program. Mono on Linux does not
+        /// hand either to the desktop, so xdg-open is asked there.
+        /// </summary>
+        public static void OpenFile(string filepath)
         {
-            Process.Start(filepath);
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                Process.Start("xdg-open", "\"" + filepath + "\"");
+            }
+            else
+            {
+                Process.Start(filepath);
+            }
         }
 
         private void ExploreFile(string filepath)
@@ -304,58 +315,66 @@ namespace VideoConverterExpert
             }
         }
 
-        private string AskImportFile(string filter)
+        /// <summary>
+        /// Asks for a list file and adds its videos: the first column of a CSV file or of the
+        /// first sheet of an Excel file, else one path on each line.
+        /// </summary>
+        private void ImportList(string filter)
         {
             openVideoDialog.FileName = "";
             openVideoDialog.Multiselect = false;
-            openVideoDialog.Filter = filter;
-            return openVideoDialog.ShowDialog() == DialogResult.OK ? openVideoDialog.FileName : null;
+            openVideoDialog.Filter = filter + "|" + Localizer.Translate("All files") + "|*.*";
+            if (openVideoDialog.ShowDialog() == DialogResult.OK)
+            {
+                AddFiles(ReadList(openVideoDialog.FileName));
+            }
+        }
+
+        private static List<string> ReadList(string filepath)
+        {
+            List<string> paths = new List<string>();
+            string extension = Path.GetExtension(filepath).ToLower();
+            if (extension == ".csv")
+            {
+                using (CsvReader csv = new CsvReader(new StreamReader(filepath), false))
+                {
+                    while (csv.ReadNextRecord())
+                    {
+                        paths.Add(csv[0]);
+                    }
+                }
+            }
+            else if (extension == ".xlsx" || extension == ".xls")
+            {
+                using (FileStream stream = File.OpenRead(filepath))
+                using (IExcelDataReader reader = ExcelReaderFactory.CreateReader(stream))
+                {
+                    while (reader.Read())
+                    {
+                        paths.Add(Convert.ToString(reader.GetValue(0)));
+                    }
+                }
+            }
+            else
+            {
+                paths.AddRange(File.ReadAllLines(filepath));
+            }
+            return paths;
         }
 
         private void importVideosFromTextFileToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string filepath = AskImportFile("Text files|*.txt|All files|*.*");
-            if (filepath != null)
-            {
-                AddFiles(File.ReadAllLines(filepath));
-            }
+            ImportList(Localizer.Translate("Text files") + "|*.txt");
         }
 
         private void importVideosFromCSVFIleToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string filepath = AskImportFile("CSV files|*.csv|All files|*.*");
-            if (filepath == null)
-            {
-                return;
-            }
-            List<string> paths = new List<string>();
-            using (CsvReader csv = new CsvReader(new StreamReader(filepath), false))
-            {
-                while (csv.ReadNextRecord())
-                {
-                    paths.Add(csv[0]);
-                }
-            }
-            AddFiles(paths);
+            ImportList(Localizer.Translate("CSV files") + "|*.csv");
         }
 
         private void importVideosFromExcelFileToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string filepath = AskImportFile("Excel files|*.xlsx;*.xls|All files|*.*");
-            if (filepath == null)
-            {
-                return;
-            }
-            List<string> paths = new List<string>();
-            using (FileStream stream = File.OpenRead(filepath))
-            using (IExcelDataReader reader = ExcelReaderFactory.CreateReader(stream))
-            {
-                while (reader.Read())
-                {
-                    paths.Add(Convert.ToString(reader.GetValue(0)));
-                }
-            }
-            AddFiles(paths);
+            ImportList(Localizer.Translate("Excel files") + "|*.xlsx;*.xls");
         }
 
         private void enterListOfVideosToJoinToolStripMenuItem_Click(object sender, EventArgs e)
@@ -370,17 +389,25 @@ namespace VideoConverterExpert
         private void saveCurrentSelectionToolStripMenuItem_Click(object sender, EventArgs e)
         {
             saveVideoDialog.FileName = "";
-            saveVideoDialog.Filter = "Text files|*.txt";
-            if (saveVideoDialog.ShowDialog() != DialogResult.OK)
+            saveVideoDialog.OverwritePrompt = true;
+            saveVideoDialog.Filter = Localizer.Translate("Text files") + "|*.txt";
+            if (saveVideoDialog.ShowDialog() == DialogResult.OK)
             {
-                return;
+                SaveSelection(saveVideoDialog.FileName);
             }
+        }
+
+        /// <summary>
+        /// Writes the paths of the selected rows, in list order, one on each line.
+        /// </summary>
+        private void SaveSelection(string filepath)
+        {
             List<string> paths = new List<string>();
             foreach (DataRow dr in SelectedDataRows())
             {
                 paths.Add(((FFMPEGInfo)dr["videoinfo"]).Filepath);
             }
-            File.WriteAllLines(saveVideoDialog.FileName, paths);
+            File.WriteAllLines(filepath, paths);
         }
 
         #endregion

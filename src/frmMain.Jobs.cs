@@ -361,62 +361,62 @@ namespace VideoConverterExpert
 
         private void helpUsersManualToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Process.Start(Settings.Default.ManualUrl);
+            OpenFile(Settings.Default.ManualUrl);
         }
 
         private void donateToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Process.Start(Settings.Default.DonateUrl);
+            OpenFile(Settings.Default.DonateUrl);
         }
 
         private void dordeRoPRODUCTCATALOGToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Process.Start(Settings.Default.CatalogUrl);
+            OpenFile(Settings.Default.CatalogUrl);
         }
 
         private void followUsOnTwitterToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Process.Start(Settings.Default.TwitterUrl);
+            OpenFile(Settings.Default.TwitterUrl);
         }
 
         private void visit4dordeRoWebpageToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Process.Start(Settings.Default.WebPage);
+            OpenFile(Settings.Default.WebPage);
         }
 
         private void feedbackToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Process.Start(Settings.Default.FeedbackUrl);
+            OpenFile(Settings.Default.FeedbackUrl);
         }
 
         private void buyApplicationToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Process.Start(Settings.Default.BuyUrl);
+            OpenFile(Settings.Default.BuyUrl);
         }
 
         private void shareOnFacebookToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Process.Start("https://www.facebook.com/sharer/sharer.php?u=" + HttpUtility.UrlEncode(Settings.Default.WebPage));
+            OpenFile("https://www.facebook.com/sharer/sharer.php?u=" + HttpUtility.UrlEncode(Settings.Default.WebPage));
         }
 
         private void shareOnTwitterToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Process.Start("https://twitter.com/intent/tweet?text=" + HttpUtility.UrlEncode(Application.ProductName) + "&url=" + HttpUtility.UrlEncode(Settings.Default.WebPage));
+            OpenFile("https://twitter.com/intent/tweet?text=" + HttpUtility.UrlEncode(Application.ProductName) + "&url=" + HttpUtility.UrlEncode(Settings.Default.WebPage));
         }
 
         private void shareOnGoogleGlusToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Process.Start("https://plus.google.com/share?url=" + HttpUtility.UrlEncode(Settings.Default.WebPage));
+            OpenFile("https://plus.google.com/share?url=" + HttpUtility.UrlEncode(Settings.Default.WebPage));
         }
 
         private void shareOnLinkedinToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Process.Start("https://www.linkedin.com/sharing/share-offsite/?url=" + HttpUtility.UrlEncode(Settings.Default.WebPage));
+            OpenFile("https://www.linkedin.com/sharing/share-offsite/?url=" + HttpUtility.UrlEncode(Settings.Default.WebPage));
         }
 
         private void shareWithEmailToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Process.Start("mailto:?subject=" + HttpUtility.UrlPathEncode(Application.ProductName) + "&body=" + HttpUtility.UrlPathEncode(Localizer.Translate("Join and convert videos with") + " " + Application.ProductName + " : " + Settings.Default.WebPage));
+            OpenFile("mailto:?subject=" + HttpUtility.UrlPathEncode(Application.ProductName) + "&body=" + HttpUtility.UrlPathEncode(Localizer.Translate("Join and convert videos with") + " " + Application.ProductName + " : " + Settings.Default.WebPage));
         }
 
         private void enterLicenseKeyToolStripMenuItem_Click(object sender, EventArgs e)

@@ -21,6 +21,7 @@ namespace VideoJoiner.Tests
     public static class Ui
     {
         public static readonly string Dir = Path.Combine(Path.GetTempPath(), "videojoiner-tests-" + Process.GetCurrentProcess().Id);
+        private static readonly System.Collections.Generic.List<Timer> Answers = new System.Collections.Generic.List<Timer>();
         public static readonly string StubsLog = Path.Combine(Dir, "stubs.log");
 
         static Ui()
@@ -33,17 +34,31 @@ namespace VideoJoiner.Tests
 
         public static frmMain Start(params string[] args)
         {
+            return Start(true, args);
+        }
+
+        /// <summary>
+        /// Without reset the settings stay as they were saved, as at a restart.
+        /// </summary>
+        public static frmMain Start(bool reset, params string[] args)
+        {
+            // Answers a test left waiting belong to it alone.
+            Answers.ForEach(t => t.Stop());
+            Answers.Clear();
             if (frmMain.Instance != null && !frmMain.Instance.IsDisposed)
             {
                 frmMain.Instance.Dispose();
             }
-            foreach (SettingsProperty p in Settings.Default.Properties)
+            foreach (SettingsProperty p in reset ? Settings.Default.Properties : new SettingsPropertyCollection())
             {
                 Settings.Default[p.Name] = TypeDescriptor.GetConverter(p.PropertyType).ConvertFromInvariantString((string)p.DefaultValue);
             }
-            Settings.Default.ShowMsgOnSuccess = false;
-            Settings.Default.ShowResultWindow = false;
-            Settings.Default.CheckWeek = false;
+            if (reset)
+            {
+                Settings.Default.ShowMsgOnSuccess = false;
+                Settings.Default.ShowResultWindow = false;
+                Settings.Default.CheckWeek = false;
+            }
             Messages.Args = args;
             Messages.IsConvertOnly = Messages.RunFromCommandLine = false;
             File.WriteAllText(StubsLog, "");
@@ -98,6 +113,7 @@ namespace VideoJoiner.Tests
         public static void Answer<T>(Action<T> act, string typeName = null) where T : Form
         {
             Timer t = new Timer { Interval = 200 };
+            Answers.Add(t);
             t.Tick += (s, e) =>
             {
                 T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && (typeName == null || x.GetType().Name == typeName));
@@ -120,6 +136,28 @@ namespace VideoJoiner.Tests
                 (got ?? (x => { }))((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
                 f.DialogResult = answer;
             }, "MessageBoxForm");
+        }
+
+        /// <summary>
+        /// The smallest .xlsx workbook: one sheet whose first column holds the values.
+        /// </summary>
+        public static void WriteXlsx(string path, params string[] values)
+        {
+            File.Delete(path);
+            string rows = string.Concat(values.Select((v, i) => "<row r=\"" + (i + 1) + "\"><c r=\"A" + (i + 1) + "\" t=\"inlineStr\"><is><t>" + System.Security.SecurityElement.Escape(v) + "</t></is></c></row>"));
+            string ns = "http://schemas.openxmlformats.org/";
+            using (var zip = System.IO.Compression.ZipFile.Open(path, System.IO.Compression.ZipArchiveMode.Create))
+            {
+                Action<string, string> add = (name, xml) =>
+                {
+                    using (var w = new StreamWriter(zip.CreateEntry(name).Open())) w.Write("<?xml version=\"1.0\" encoding=\"UTF-8\"?>" + xml);
+                };
+                add("[Content_Types].xml", "<Types xmlns=\"" + ns + "package/2006/content-types\"><Default Extension=\"rels\" ContentType=\"application/vnd.openxmlformats-package.relationships+xml\"/><Default Extension=\"xml\" ContentType=\"application/xml\"/><Override PartName=\"/xl/workbook.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml\"/><Override PartName=\"/xl/worksheets/sheet1.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml\"/></Types>");
+                add("_rels/.rels", "<Relationships xmlns=\"" + ns + "package/2006/relationships\"><Relationship Id=\"r1\" Type=\"" + ns + "officeDocument/2006/relationships/officeDocument\" Target=\"xl/workbook.xml\"/></Relationships>");
+                add("xl/workbook.xml", "<workbook xmlns=\"" + ns + "spreadsheetml/2006/main\" xmlns:r=\"" + ns + "officeDocument/2006/relationships\"><sheets><sheet name=\"Sheet1\" sheetId=\"1\" r:id=\"r1\"/></sheets></workbook>");
+                add("xl/_rels/workbook.xml.rels", "<Relationships xmlns=\"" + ns + "package/2006/relationships\"><Relationship Id=\"r1\" Type=\"" + ns + "officeDocument/2006/relationships/worksheet\" Target=\"worksheets/sheet1.xml\"/></Relationships>");
+                add("xl/worksheets/sheet1.xml", "<worksheet xmlns=\"" + ns + "spreadsheetml/2006/main\"><sheetData>" + rows + "</sheetData></worksheet>");
+            }
         }
 
         public static void Pump(int msecs)
