@@ -27,6 +27,7 @@ namespace VideoJoiner.Tests
         static Ui()
         {
             Directory.CreateDirectory(Dir);
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => Directory.Delete(Dir, true);
             string stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs"));
             Environment.SetEnvironmentVariable("PATH", stubs + ":" + Environment.GetEnvironmentVariable("PATH"));
             Environment.SetEnvironmentVariable("STUBS_LOG", StubsLog);
