@@ -76,7 +76,7 @@ namespace VideoConverterExpert
             }
             else
             {
-                ja.Args = "-y" + GetInputsAndFilters(limit, seconds, video, audio, deinterlace, videoSize, fadeIn, fadeOut, fadeInSecondsVal, fadeOutSecondsVal,
+                ja.Args = "-y" + GetInputsAndFilters(limit, seconds, video, audio, deinterlace, videoSize, frameRate, fadeIn, fadeOut, fadeInSecondsVal, fadeOutSecondsVal,
                     volume, replaceAudio, mixAudio, mixVolume, mixAudioFiles) + options + " " + ffMpegParameters;
             }
 
@@ -104,7 +104,7 @@ namespace VideoConverterExpert
         /// The inputs and the filter graph that brings every video to one size and one audio
         /// format, joins them and applies fades, volume and the mixed or replacing sound.
         /// </summary>
-        private string GetInputsAndFilters(int limit, string seconds, bool video, bool audio, bool deinterlace, string videoSize, bool fadeIn, bool fadeOut,
+        private string GetInputsAndFilters(int limit, string seconds, bool video, bool audio, bool deinterlace, string videoSize, string frameRate, bool fadeIn, bool fadeOut,
             int fadeInSecs, int fadeOutSecs, int volume, bool replaceAudio, bool mixAudio, int mixVolume, string mixAudioFile)
         {
             string inputs = "";
@@ -124,13 +124,15 @@ namespace VideoConverterExpert
             }
             w -= w % 2;
             h -= h % 2;
+            // One frame rate for every part, or the join of parts of other rates may never end.
+            string rate = frameRate.Trim() != "" ? frameRate.Trim() : videos[0].VideoFrameRate.Replace(" fps", "");
             for (int i = 0; i < videos.Count; i++)
             {
                 inputs += (limit > 0 ? " -t " + limit : "") + " -i \"" + videos[i].Filepath + "\"";
                 if (video)
                 {
                     filters += "[" + i + ":v]" + (deinterlace ? "yadif," : "") + "scale=" + w + ":" + h + ":force_original_aspect_ratio=decrease,pad="
-                        + w + ":" + h + ":(ow-iw)/2:(oh-ih)/2,setsar=1,format=yuv420p[v" + i + "];";
+                        + w + ":" + h + ":(ow-iw)/2:(oh-ih)/2,setsar=1,fps=" + (rate != "" ? rate : "25") + ",format=yuv420p[v" + i + "];";
                     concat += "[v" + i + "]";
                 }
                 if (joinAudio)

@@ -24,8 +24,35 @@ namespace VideoConverterExpert
             {
                 initialValues[p.Name] = Settings.Default[p.Name];
             }
-            pgSettings.BrowsableAttributes = new AttributeCollection(new CategoryAttribute(category));
-            pgSettings.SelectedObject = Settings.Default;
+            pgSettings.SelectedObject = new CategoryView(category);
+        }
+
+        /// <summary>
+        /// The settings of one category, as the grid shows them.
+        /// </summary>
+        private class CategoryView : CustomTypeDescriptor
+        {
+            private readonly string category;
+
+            public CategoryView(string category)
+            {
+                this.category = category;
+            }
+
+            public override PropertyDescriptorCollection GetProperties(System.Attribute[] attributes)
+            {
+                return TypeDescriptor.GetProperties(Settings.Default, new System.Attribute[] { new CategoryAttribute(category) });
+            }
+
+            public override PropertyDescriptorCollection GetProperties()
+            {
+                return GetProperties(null);
+            }
+
+            public override object GetPropertyOwner(PropertyDescriptor pd)
+            {
+                return Settings.Default;
+            }
         }
 
         private void frmOptions_FormClosed(object sender, FormClosedEventArgs e)

@@ -18,7 +18,7 @@ namespace VideoJoiner.Tests
         [Fact]
         public void ThreeClipsOfDifferentSizesJoinIntoOneFileOfTheirSummedDuration()
         {
-            var f = Ui.Start(Ui.Clip("j1.mp4", "320x240", 2), Ui.Clip("j2.avi", "160x120", 3), Ui.Clip("j3.mkv", "200x150", 1, sound: false));
+            var f = Ui.Start(Ui.Clip("j1.mp4", "320x240", 2), Ui.Clip("j2.avi", "160x120", 3, extra: "-r 30"), Ui.Clip("j3.mkv", "200x150", 1, sound: false));
             VideoConverterExpert.Properties.Settings.Default.ShowMsgOnSuccess = true;
             string message = "";
             Ui.AnswerMessage(DialogResult.OK, m => message = m);

@@ -11,6 +11,17 @@ namespace VideoConverterExpert.Properties
     public sealed class Settings : ApplicationSettingsBase
     {
         public static Settings Default { get; } = (Settings)Synchronized(new Settings());
+
+        public override void Save()
+        {
+            // Mono writes a setting that was never assigned as empty, so each one is assigned its
+            // own value first.
+            foreach (SettingsProperty p in Properties)
+            {
+                this[p.Name] = this[p.Name];
+            }
+            base.Save();
+        }
         [UserScopedSetting, DefaultSettingValue("0")] public int OFFormat { get { return (int)this["OFFormat"]; } set { this["OFFormat"] = value; } }
         [UserScopedSetting, DefaultSettingValue(""), Category("Output")] public string OFAdditionalParameters { get { return (string)this["OFAdditionalParameters"]; } set { this["OFAdditionalParameters"] = value; } }
         [UserScopedSetting, DefaultSettingValue(""), Category("Output")] public string OFVideoBitrate { get { return (string)this["OFVideoBitrate"]; } set { this["OFVideoBitrate"] = value; } }
