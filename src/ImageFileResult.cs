@@ -18,7 +18,7 @@ namespace VideoConverterExpert
             if (File.Exists(imagefile))
             {
                 // Read into memory so the file can be deleted at once.
-                Img = Image.FromStream(new MemoryStream(File.ReadAllBytes(imagefile)));
+                Img = new Bitmap(Image.FromStream(new MemoryStream(File.ReadAllBytes(imagefile))));
                 File.Delete(imagefile);
             }
         }

@@ -84,7 +84,7 @@ namespace VideoConverterExpert
             // 
             // frmProgress
             // 
-            ClientSize = new System.Drawing.Size(480, 140);
+            ClientSize = new System.Drawing.Size(480, 160);
             ControlBox = false;
             Controls.Add(lblOutputFile);
             Controls.Add(lblJoinNumber);
