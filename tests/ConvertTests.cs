@@ -16,7 +16,7 @@ namespace VideoJoiner.Tests
         [Fact]
         public void EachVideoConvertsBesideItsSourceAndTheResultListsConvertedAndFailed()
         {
-            string a = Ui.Clip("c1.mp4", "320x240", 2), b = Ui.Clip("c2.avi", "160x120", 3), bad = Ui.Clip("c3.mp4", "160x120", 1);
+            string a = Ui.Clip("c1.mp4", "640x480", 4), b = Ui.Clip("c2.avi", "640x480", 3), bad = Ui.Clip("c3.mp4", "160x120", 1);
             File.SetLastWriteTime(a, new DateTime(2001, 2, 3, 4, 5, 6));
             var f = Ui.Start(a, b, bad);
             File.WriteAllText(bad, "gone");
@@ -25,7 +25,7 @@ namespace VideoJoiner.Tests
             Ui.Answer<frmOutputFormat>(d => { d.Controls.OfType<ComboBox>().First().SelectedIndex = 1; d.DialogResult = DialogResult.OK; });
             var counts = new System.Collections.Generic.List<string>();
             var paused = new System.Collections.Generic.List<string>();
-            var t = new Timer { Interval = 150, Enabled = true };
+            var t = new Timer { Interval = 50, Enabled = true };
             t.Tick += (s, e) =>
             {
                 if (frmProgress.Instance == null) return;
