@@ -44,14 +44,14 @@ namespace VideoConverterExpert
                 ja.InputFiles.Add(fi.Filepath);
                 ja.DurationMsecs += limit > 0 ? Math.Min(fi.DurationMsecs, limit * 1000) : fi.DurationMsecs;
             }
-            string seconds = Num(ja.DurationMsecs / 1000.0);
+            double seconds = ja.DurationMsecs / 1000.0;
             string basename = Path.Combine(Path.GetDirectoryName(ja.JoinFile), Path.GetFileNameWithoutExtension(ja.JoinFile));
             bool video = !ffMpegParameters.Contains("-vn");
             bool audio = !mute;
 
             string videoOptions = Option("-b:v", videoBitrate) + Option("-r", frameRate) + Option("-aspect", aspectRatio) + Option("-crf", crf);
-            string options = videoOptions + Option("-b:a", audioBitrate) + Option("-ar", sampleRate) + Option("-ac", audioChannels)
-                + (keepMetaData ? " -map_metadata 0" : " -map_metadata -1") + (mute ? " -an" : "");
+            string metadata = (keepMetaData ? " -map_metadata 0" : " -map_metadata -1") + (mute ? " -an" : "");
+            string options = videoOptions + Option("-b:a", audioBitrate) + Option("-ar", sampleRate) + Option("-ac", audioChannels) + metadata;
             if (twoPass)
             {
                 string passlog = basename + ".passlog";
@@ -72,7 +72,7 @@ namespace VideoConverterExpert
                 }
                 File.WriteAllText(listfile, list);
                 ja.ResizeOutputFilepaths.Add(listfile);
-                ja.Args = "-y -f concat -safe 0 -i \"" + listfile + "\" -c copy" + (keepMetaData ? " -map_metadata 0" : " -map_metadata -1") + (mute ? " -an" : "");
+                ja.Args = "-y -f concat -safe 0 -i \"" + listfile + "\" -c copy" + metadata;
             }
             else
             {
@@ -104,7 +104,7 @@ namespace VideoConverterExpert
         /// The inputs and the filter graph that brings every video to one size and one audio
         /// format, joins them and applies fades, volume and the mixed or replacing sound.
         /// </summary>
-        private string GetInputsAndFilters(int limit, string seconds, bool video, bool audio, bool deinterlace, string videoSize, string frameRate, bool fadeIn, bool fadeOut,
+        private string GetInputsAndFilters(int limit, double seconds, bool video, bool audio, bool deinterlace, string videoSize, string frameRate, bool fadeIn, bool fadeOut,
             int fadeInSecs, int fadeOutSecs, int volume, bool replaceAudio, bool mixAudio, int mixVolume, string mixAudioFile)
         {
             string inputs = "";
@@ -152,11 +152,12 @@ namespace VideoConverterExpert
             inputs += silence;
             filters += concat + "concat=n=" + videos.Count + ":v=" + (video ? 1 : 0) + ":a=" + (joinAudio ? 1 : 0) + (video ? "[cv]" : "") + (joinAudio ? "[ca]" : "");
             string maps = "";
+            string fadeOutStart = Num(seconds - fadeOutSecs);
             if (video)
             {
                 List<string> vf = new List<string>();
                 if (fadeIn) vf.Add("fade=t=in:st=0:d=" + fadeInSecs);
-                if (fadeOut) vf.Add("fade=t=out:st=" + Num(double.Parse(seconds, CultureInfo.InvariantCulture) - fadeOutSecs) + ":d=" + fadeOutSecs);
+                if (fadeOut) vf.Add("fade=t=out:st=" + fadeOutStart + ":d=" + fadeOutSecs);
                 filters += ";[cv]" + (vf.Count > 0 ? string.Join(",", vf) : "null") + "[v]";
                 maps += " -map \"[v]\"";
             }
@@ -166,7 +167,7 @@ namespace VideoConverterExpert
                 if (replaceAudio || mixAudio)
                 {
                     inputs += " -i \"" + mixAudioFile + "\"";
-                    filters += ";[" + (videos.Count + silent) + ":a]volume=" + Num(mixVolume / 100.0) + ",aformat=sample_fmts=fltp:sample_rates=44100:channel_layouts=stereo,apad,atrim=end=" + seconds + "[mx]";
+                    filters += ";[" + (videos.Count + silent) + ":a]volume=" + Num(mixVolume / 100.0) + ",aformat=sample_fmts=fltp:sample_rates=44100:channel_layouts=stereo,apad,atrim=end=" + Num(seconds) + "[mx]";
                     source = "[mx]";
                     if (joinAudio)
                     {
@@ -177,7 +178,7 @@ namespace VideoConverterExpert
                 List<string> af = new List<string>();
                 if (volume != 100) af.Add("volume=" + Num(volume / 100.0));
                 if (fadeIn) af.Add("afade=t=in:st=0:d=" + fadeInSecs);
-                if (fadeOut) af.Add("afade=t=out:st=" + Num(double.Parse(seconds, CultureInfo.InvariantCulture) - fadeOutSecs) + ":d=" + fadeOutSecs);
+                if (fadeOut) af.Add("afade=t=out:st=" + fadeOutStart + ":d=" + fadeOutSecs);
                 filters += ";" + source + (af.Count > 0 ? string.Join(",", af) : "anull") + "[a]";
                 maps += " -map \"[a]\"";
             }

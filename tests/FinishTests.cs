@@ -12,16 +12,12 @@ namespace VideoJoiner.Tests
     /// </summary>
     public class FinishTests
     {
-        private static ToolStripMenuItem Item(frmMain f, string name)
-        {
-            return (ToolStripMenuItem)f.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()).First(i => i.Name == name);
-        }
 
         [Fact]
         public void WhenFinishedActionsReachTheirCommandsAndTheOutputToolsActOnTheJoinedFile()
         {
             var f = Ui.Start(Ui.Clip("w1.mp4", "160x120", 1));
-            Assert.False(Item(f, "tiToolsOpenOutput").Enabled);
+            Assert.False(Ui.MenuItem(f, "tiToolsOpenOutput").Enabled);
             var actions = f.whenFinishedToolStripMenuItem.DropDownItems;
             actions[7].PerformClick();
             Assert.Equal(new[] { 7 }, Enumerable.Range(0, 9).Where(i => ((ToolStripMenuItem)actions[i]).Checked).ToArray());
@@ -38,15 +34,15 @@ namespace VideoJoiner.Tests
                 File.ReadAllLines(Ui.StubsLog).Skip(1).OrderBy(l => l).ToArray());
 
             File.WriteAllText(Ui.StubsLog, "");
-            Item(f, "tiToolsOpenOutput").PerformClick();
-            Item(f, "tiToolsExploreOutput").PerformClick();
-            Item(f, "tiToolsCopyPathOutput").PerformClick();
+            Ui.MenuItem(f, "tiToolsOpenOutput").PerformClick();
+            Ui.MenuItem(f, "tiToolsExploreOutput").PerformClick();
+            Ui.MenuItem(f, "tiToolsCopyPathOutput").PerformClick();
             Assert.Equal(output, Clipboard.GetText());
             string info = "";
             Ui.AnswerMessage(DialogResult.OK, m => info = m);
-            Item(f, "tiToolsVideoInfoOutput").PerformClick();
+            Ui.MenuItem(f, "tiToolsVideoInfoOutput").PerformClick();
             Assert.Contains("Duration : 00:00:01", info);
-            Item(f, "tiToolsPlayOutputCommand").PerformClick();
+            Ui.MenuItem(f, "tiToolsPlayOutputCommand").PerformClick();
             Assert.Equal(output, Ui.Field<VideoPlayer>(f, "videoPlayer").Filepath);
             Ui.Pump(500);
             Assert.Equal(new[] { "explorer /e, /select, " + output, "xdg-open " + output }, File.ReadAllLines(Ui.StubsLog).OrderBy(l => l).ToArray());
@@ -57,11 +53,11 @@ namespace VideoJoiner.Tests
         public void TestConvertJoinsTheFirstSecondsOfEachVideoAndTheCalculatorSetsTheBitrate()
         {
             var f = Ui.Start(Ui.Clip("t1.mp4", "160x120", 5), Ui.Clip("t2.mp4", "160x120", 5));
-            Item(f, "showTestConvertOptionsToolStripMenuItem").PerformClick();
+            Ui.MenuItem(f, "showTestConvertOptionsToolStripMenuItem").PerformClick();
             Ui.Answer<frmInputBox>(d => { d.txtValue.Text = "2"; d.DialogResult = DialogResult.OK; });
             f.ExplicitOutputFilepath = Path.Combine(Ui.Dir, "test.mp4");
             Ui.Answer<frmOutputFormat>(d => d.DialogResult = DialogResult.OK);
-            Item(f, "testConvertToolStripMenuItem").PerformClick();
+            Ui.MenuItem(f, "testConvertToolStripMenuItem").PerformClick();
             Assert.Equal(4.0, Ui.Duration(f.ExplicitOutputFilepath), 0);
             Assert.Equal(2, Settings.Default.TestConvertSeconds);
 
@@ -69,7 +65,7 @@ namespace VideoJoiner.Tests
             Ui.Answer<frmFileSizeBitrates>(c => { c.nudSize.Value = 10; c.nudAudio.Value = 128; bitrate = c.txtVideoBitrate.Text; ((Button)c.Controls["btnApply"]).PerformClick(); });
             f.videoTable.Rows[0]["durationmsecs"] = 40000;
             f.videoTable.Rows[1]["durationmsecs"] = 40000;
-            Item(f, "tiToolsFileSizeBitrates").PerformClick();
+            Ui.MenuItem(f, "tiToolsFileSizeBitrates").PerformClick();
             Assert.Equal("920", bitrate);
             Assert.Equal("920k", Settings.Default.OFVideoBitrate);
             f.Dispose();

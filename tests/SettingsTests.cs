@@ -13,33 +13,28 @@ namespace VideoJoiner.Tests
         private static readonly string[] Checkable = { "copyEXIFInformationFromSourceVideoToolStripMenuItem", "keepCreationDateFromSourceVideoToolStripMenuItem", "keepLastModificationDateFromSourceVideoToolStripMenuItem",
             "showConversionResultWindowToolStripMenuItem", "showTestConvertOptionsToolStripMenuItem", "useFFMPEG32bitToolStripMenuItem", "checkForNewVersonEachWeekToolStripMenuItem" };
 
-        private static ToolStripMenuItem Item(frmMain f, string name)
-        {
-            return f.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()).First(i => i.Name == name);
-        }
-
         [Fact]
         public void CheckedItemsAndTheEncoderAreKeptAcrossARestartAndTheOptionsDialogSavesOrCancels()
         {
             var f = Ui.Start();
-            bool[] before = Checkable.Select(n => Item(f, n).Checked).ToArray();
+            bool[] before = Checkable.Select(n => Ui.MenuItem(f, n).Checked).ToArray();
             foreach (string n in Checkable)
             {
-                Item(f, n).PerformClick();
+                Ui.MenuItem(f, n).PerformClick();
             }
             Assert.Equal(0, Settings.Default.FFMPEG64Bit);
-            Assert.False(Item(f, "useFFMPEG64bitToolStripMenuItem").Checked);
+            Assert.False(Ui.MenuItem(f, "useFFMPEG64bitToolStripMenuItem").Checked);
             f.Close();
             Settings.Default.Reload();
             var again = Ui.Start(reset: false);
-            Assert.Equal(before.Select(b => !b).ToArray(), Checkable.Select(n => Item(again, n).Checked).ToArray());
+            Assert.Equal(before.Select(b => !b).ToArray(), Checkable.Select(n => Ui.MenuItem(again, n).Checked).ToArray());
 
             Settings.Default.ShowMsgOnSuccess = true;
             Ui.Answer<frmOptions>(d => { Settings.Default.ShowMsgOnSuccess = false; d.DialogResult = DialogResult.Cancel; });
-            Item(again, "optionsToolStripMenuItem").PerformClick();
+            Ui.MenuItem(again, "optionsToolStripMenuItem").PerformClick();
             Assert.True(Settings.Default.ShowMsgOnSuccess);
             Ui.Answer<frmOptions>(d => { Settings.Default.ShowMsgOnSuccess = false; d.DialogResult = DialogResult.OK; });
-            Item(again, "optionsToolStripMenuItem").PerformClick();
+            Ui.MenuItem(again, "optionsToolStripMenuItem").PerformClick();
             Settings.Default.Reload();
             Assert.False(Settings.Default.ShowMsgOnSuccess);
             again.Dispose();
