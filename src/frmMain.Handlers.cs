@@ -89,6 +89,7 @@ namespace VideoConverterExpert
             statusDurationLabel.Text = Localizer.Translate("Total Videos") + " : " + videoTable.Rows.Count;
             statusInfoLabel.Text = Localizer.Translate("Total Duration") + " : " + TimeSpan.FromMilliseconds(total).ToString(@"hh\:mm\:ss");
             SetPreviewEnabled(videoTable.Rows.Count > 0);
+            dgVideo.AutoResizeColumns();
             dgVideo.AutoResizeRows();
         }
 
