@@ -380,7 +380,6 @@ namespace VideoConverterExpert
 		/// </summary>
 		private JoinArgs GetJoinArgsFromSettings(JoinArgsHelper jah, string extension, string ffMpegParameters)
 		{
-			JoinArgs ja = null;
 			DrawTextArgs drawtexta = new DrawTextArgs();
 			drawtexta.drawText = Settings.Default.OFDrawText;
 			drawtexta.drawTextFrom = Settings.Default.OFDrawTextFrom;
@@ -404,13 +403,12 @@ namespace VideoConverterExpert
 			oa.OverlayX = Settings.Default.OFOverlayX;
 			oa.OverlayY = Settings.Default.OFOverlayY;
 
-			ja = jah.GetJoinArgs(extension: extension, ffMpegParameters: ffMpegParameters, first_Pass_Parameters: Settings.Default.OF1stPassParameters, second_Pass_Parameters: Settings.Default.OF2ndPassParameters,
+			return jah.GetJoinArgs(extension: extension, ffMpegParameters: ffMpegParameters, first_Pass_Parameters: Settings.Default.OF1stPassParameters, second_Pass_Parameters: Settings.Default.OF2ndPassParameters,
 				videoBitrate: Settings.Default.OFVideoBitrate, frameRate: Settings.Default.OFFrameRate, videoSize: Settings.Default.OFVideoSize, aspectRatio: Settings.Default.OFAspectRatio, twoPass: Settings.Default.OFTwoPass,
 				deinterlace: Settings.Default.OFDeinterlace, audioBitrate: Settings.Default.OFAudioBitrate, sampleRate: Settings.Default.OFSampleRate, audioChannels: Settings.Default.OFAudioChannels, volume: Settings.Default.OFVolume,
 				audioNormalize: Settings.Default.OFAudioNormalize, mute: Settings.Default.OFMute, keepMetaData: Settings.Default.OFKeepMetadata, fadeIn: Settings.Default.FadeIn, fadeOut: Settings.Default.FadeOut, fadeInSecondsVal: Settings.Default.FadeInSecondsVal,
 				fadeOutSecondsVal: Settings.Default.FadeOutSecondsVal, replaceAudio: Settings.Default.OFReplaceAudio, mixAudio: Settings.Default.OFMixAudio, mixVolume: Settings.Default.OFMixVolume, mixAudioFiles: Settings.Default.OFMixAudioFIle,
 				drawTextArgs: drawtexta, overlayArgs: oa, quickJoin: Settings.Default.OFQuickJoin, crf: Settings.Default.OFCRF);
-			return ja;
 		}
 		#endregion
     }
