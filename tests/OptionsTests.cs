@@ -49,8 +49,11 @@ namespace VideoJoiner.Tests
         [Fact]
         public void VideoOptionsSetBitrateSizeFrameRateAndAspect()
         {
-            string o = JoinTwo("video.mp4", s => { s.OFVideoBitrate = "300k"; s.OFVideoSize = "160x120"; s.OFFrameRate = "10"; s.OFAspectRatio = "16:9"; s.OFAdditionalParameters = "-metadata title=extra"; });
-            string p = Probe(o, "stream=width,height,r_frame_rate,display_aspect_ratio:format_tags=title");
+            string o = JoinTwo("video.mp4", s => { s.OFVideoBitrate = "300k"; s.OFVideoSize = "160x120"; s.OFFrameRate = "10"; s.OFAspectRatio = "16:9"; s.OFAdditionalParameters = "-metadata title=extra";
+                s.OFDeinterlace = true; s.OFCRF = "30"; s.OFAudioBitrate = "64k"; s.OFSampleRate = "22050"; s.OFAudioChannels = "1"; });
+            string p = Probe(o, "stream=width,height,r_frame_rate,display_aspect_ratio,sample_rate,channels:format_tags=title");
+            Assert.Contains("sample_rate=22050", p);
+            Assert.Contains("channels=1", p);
             Assert.Contains("width=160", p);
             Assert.Contains("height=120", p);
             Assert.Contains("r_frame_rate=10/1", p);
@@ -80,11 +83,14 @@ namespace VideoJoiner.Tests
         }
 
         [Fact]
-        public void FadeInDarkensTheFirstFrames()
+        public void FadesDarkenTheFirstAndLastFrames()
         {
-            string o = JoinTwo("fade.mp4", s => { s.FadeIn = true; s.FadeInSecondsVal = 1; });
+            string o = JoinTwo("fade.mp4", s => { s.FadeIn = true; s.FadeInSecondsVal = 1; s.FadeOut = true; s.FadeOutSecondsVal = 1; });
             Color c = Pixel(o, 0, 160, 120);
             Assert.True(c.R + c.G + c.B < 60, c.ToString());
+            c = Pixel(o, 3.95, 160, 120);
+            Assert.True(c.R + c.G + c.B < 60, c.ToString());
+            Assert.True(Pixel(o, 2, 160, 120).GetBrightness() > 0.2);
         }
 
         [Fact]
