@@ -17,8 +17,12 @@ namespace VideoConverterExpert
             FFMPEGInfo.RunEncoder("-y -ss " + position + " -i \"" + filepath + "\" -frames:v 1 -s " + width + "x" + height + " \"" + imagefile + "\"");
             if (File.Exists(imagefile))
             {
-                // Read into memory so the file can be deleted at once.
-                Img = new Bitmap(Image.FromStream(new MemoryStream(File.ReadAllBytes(imagefile))));
+                // Copied into a Bitmap, so the file can be deleted at once and a PictureBox under
+                // Mono draws it.
+                using (Image decoded = Image.FromStream(new MemoryStream(File.ReadAllBytes(imagefile))))
+                {
+                    Img = new Bitmap(decoded);
+                }
                 File.Delete(imagefile);
             }
         }

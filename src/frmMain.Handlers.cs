@@ -80,17 +80,28 @@ namespace VideoConverterExpert
         /// </summary>
         private void DataGridViewHighlightRows()
         {
-            int total = 0;
             for (int i = 0; i < videoTable.Rows.Count; i++)
             {
                 videoTable.Rows[i]["ind"] = i + 1;
-                total += (int)videoTable.Rows[i]["durationmsecs"];
             }
             statusDurationLabel.Text = Localizer.Translate("Total Videos") + " : " + videoTable.Rows.Count;
-            statusInfoLabel.Text = Localizer.Translate("Total Duration") + " : " + TimeSpan.FromMilliseconds(total).ToString(@"hh\:mm\:ss");
+            statusInfoLabel.Text = Localizer.Translate("Total Duration") + " : " + TimeSpan.FromMilliseconds(ListDurationMsecs()).ToString(@"hh\:mm\:ss");
             SetPreviewEnabled(videoTable.Rows.Count > 0);
             dgVideo.AutoResizeColumns();
             dgVideo.AutoResizeRows();
+        }
+
+        /// <summary>
+        /// The summed duration of the list's videos.
+        /// </summary>
+        private int ListDurationMsecs()
+        {
+            int total = 0;
+            foreach (DataRow dr in videoTable.Rows)
+            {
+                total += (int)dr["durationmsecs"];
+            }
+            return total;
         }
 
         private void SetPreviewEnabled(bool val)

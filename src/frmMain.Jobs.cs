@@ -120,12 +120,7 @@ namespace VideoConverterExpert
 
         private void tiToolsFileSizeBitrates_Click(object sender, EventArgs e)
         {
-            int total = 0;
-            foreach (DataRow dr in videoTable.Rows)
-            {
-                total += (int)dr["durationmsecs"];
-            }
-            new frmFileSizeBitrates(total).ShowDialog(this);
+            new frmFileSizeBitrates(ListDurationMsecs()).ShowDialog(this);
         }
 
         private void tiToolsPlayOutputCommand_Click(object sender, EventArgs e)
