@@ -798,8 +798,9 @@ namespace VideoConverterExpert
             for (int i = 0; i < drs.Count; i++)
             {
                 int idx = rows[i];
-                // A row already at the top stays where it is.
-                if (idx > 0)
+                // A row at the top, or in a selected block from the top (rows[i] == i), stays
+                // where it is.
+                if (idx > i)
                 {
                     // The row is rebuilt from column 0, durationmsecs and videoinfo. Any other
                     // column added to videoTable would be lost when a row is moved.
@@ -815,7 +816,7 @@ namespace VideoConverterExpert
             int first = -1;
             for (int i = 0; i < rows.Count; i++)
             {
-                if (rows[i] > 0)
+                if (rows[i] > i)
                 {
                     dgVideo.Rows[rows[i] - 1].Selected = true;
                     if (i == 0)

@@ -83,6 +83,10 @@ namespace VideoJoiner.Tests
             Assert.Equal(new[] { "e3.mp4", "e1.mp4", "e2.mp4" }, Names(f));
             Ui.Call(f, "moveDownToolStripMenuItem_Click");
             Assert.Equal(new[] { "e3.mp4", "e1.mp4", "e2.mp4" }, Names(f));
+            Select(f, 0, 1);
+            Ui.Call(f, "MoveSelectedRowsUp");
+            Assert.Equal(new[] { "e3.mp4", "e1.mp4", "e2.mp4" }, Names(f));
+            Assert.Equal(new[] { 0, 1 }, f.dgVideo.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).OrderBy(i => i).ToArray());
             Select(f, 2);
             Ui.Call(f, "MoveSelectedRowsUp");
             Assert.Equal(new[] { "e3.mp4", "e2.mp4", "e1.mp4" }, Names(f));
