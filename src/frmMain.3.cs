@@ -102,14 +102,6 @@ namespace VideoConverterExpert
                     CompletedSecs = 0;
                     errstr = "";
                     ja = lstj[i];
-                    if (!Directory.Exists(Path.GetDirectoryName(ja.JoinFile)))
-                    {
-                        DirectoryInfo di = Directory.CreateDirectory(Path.GetDirectoryName(ja.JoinFile));
-                    }
-                    fp.progressBar1.Maximum = ja.DurationMsecs;
-                    fp.progressBar1.Value = 0;
-                    ext = "." + ja.OutputFormatResult.extension;
-                    options = ja.OutputFormatResult.ffmpegParameters + " " + ja.OutputFormatResult.additionalArgs;
                     // "-1" as the output name marks a job to skip. The continue still runs the
                     // finally block, so the job is recorded as failed with this message.
                     if (ja.JoinFile == "-1")
@@ -119,6 +111,14 @@ namespace VideoConverterExpert
 
                         continue;
                     }
+                    if (!Directory.Exists(Path.GetDirectoryName(ja.JoinFile)))
+                    {
+                        DirectoryInfo di = Directory.CreateDirectory(Path.GetDirectoryName(ja.JoinFile));
+                    }
+                    fp.progressBar1.Maximum = ja.DurationMsecs;
+                    fp.progressBar1.Value = 0;
+                    ext = "." + ja.OutputFormatResult.extension;
+                    options = ja.OutputFormatResult.ffmpegParameters + " " + ja.OutputFormatResult.additionalArgs;
                     if (!Directory.Exists(Path.GetDirectoryName(ja.JoinFile)))
                     {
                         try
@@ -453,6 +453,7 @@ namespace VideoConverterExpert
             }
             if (!Messages.RunFromCommandLine)
             {
+                ApplyWhenFinishedAction();
                 if (VideoConverterExpert.Properties.Settings.Default.ShowResultWindow)
                 {
                     DialogResult dr = f.ShowDialog();

@@ -58,6 +58,29 @@ namespace VideoJoiner.Tests
         }
 
         [Fact]
+        public void ADeclinedOverwriteIsListedAsSkippedTheOthersConvertAndWhenFinishedRunsOnce()
+        {
+            string a = Ui.Clip("s1.mp4", "160x120", 1), b = Ui.Clip("s2.mp4", "160x120", 1);
+            var f = Ui.Start(a, b);
+            Settings.Default.OFFormat = 1;
+            Settings.Default.ShowResultWindow = true;
+            File.WriteAllText(Path.ChangeExtension(a, ".mkv"), "old");
+            f.whenFinishedToolStripMenuItem.DropDownItems[4].PerformClick();
+            Ui.Answer<frmOutputFormat>(d => d.DialogResult = DialogResult.OK);
+            Ui.AnswerMessage(DialogResult.No);
+            string[] failed = null;
+            Ui.Answer<frmBatchResult>(r => { failed = r.tvFailed.Nodes.Cast<TreeNode>().Select(n => n.Text + ": " + n.Nodes[0].Text).ToArray(); r.Close(); });
+            Ui.Call(f, "tsbConvertVideos_Click");
+            Assert.Equal(new[] { "-1: Operation Skipped because of Output Filename." }, failed);
+            Assert.Equal("old", File.ReadAllText(Path.ChangeExtension(a, ".mkv")));
+            Assert.Equal(1.0, Ui.Duration(Path.ChangeExtension(b, ".mkv")), 0);
+            Assert.True(f.dgVideo.Enabled);
+            Ui.Pump(500);
+            Assert.Equal(new[] { "rundll32.exe user32.dll,LockWorkStation" }, File.ReadAllLines(Ui.StubsLog));
+            f.Dispose();
+        }
+
+        [Fact]
         public void ConvertOnTheCommandLinePrintsTheResultWithNoWindow()
         {
             string a = Ui.Clip("cl1.mp4", "160x120", 1), b = Ui.Clip("cl2.avi", "160x120", 1);
