@@ -107,6 +107,12 @@ namespace VideoConverterExpert
         private string GetInputsAndFilters(int limit, double seconds, bool video, bool audio, bool deinterlace, string videoSize, string frameRate, bool fadeIn, bool fadeOut,
             int fadeInSecs, int fadeOutSecs, int volume, bool replaceAudio, bool mixAudio, int mixVolume, string mixAudioFile)
         {
+            // An empty list has no inputs and no filters: the encoder refuses the command and the
+            // join reports its error.
+            if (videos.Count == 0)
+            {
+                return "";
+            }
             string inputs = "";
             string silence = "";
             int silent = 0;

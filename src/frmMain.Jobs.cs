@@ -87,7 +87,7 @@ namespace VideoConverterExpert
 
         private void setOutputFileToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ExplicitOutputFilepath = AskOutputFile(frmOutputFormat.SavedFormat.extension);
+            ExplicitOutputFilepath = AskOutputFile("." + frmOutputFormat.SavedFormat.extension);
         }
 
         private void defaultOutputFormatToolStripMenuItem_Click(object sender, EventArgs e)

@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using VideoConverterExpert;
 using Xunit;
@@ -90,6 +92,27 @@ namespace VideoJoiner.Tests
             Ui.Answer<frmError>(d => { error = d.Controls["txtError"].Text; d.Close(); });
             Join(f, Path.Combine(Ui.Dir, "none.mp4"));
             Assert.Contains("Invalid data found when processing input", error);
+
+            Ui.Call(f, "clearToolStripMenuItem_Click");
+            error = "";
+            Ui.Answer<frmError>(d => { error = d.Controls["txtError"].Text; d.Close(); });
+            Join(f, Path.Combine(Ui.Dir, "empty.mp4"));
+            Assert.Contains("does not contain any stream", error);
+            f.Dispose();
+        }
+
+        [Fact]
+        public void SetOutputFileGivesATypedNameTheSavedFormatsExtension()
+        {
+            var f = Ui.Start(Ui.Clip("n1.mp4", "160x120", 1));
+            VideoConverterExpert.Properties.Settings.Default.OFFormat = 1;
+            var dialog = Ui.Field<SaveFileDialog>(f, "saveVideoDialog");
+            Func<string, object> part = name => typeof(FileDialog).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+            Ui.Answer<Form>(d => { ((ComboBox)part("fileNameComboBox")).Text = Path.Combine(Ui.Dir, "noext"); ((Button)part("openSaveButton")).PerformClick(); }, "DialogForm");
+            Ui.MenuItem(f, "setOutputFileToolStripMenuItem").PerformClick();
+            Assert.Equal(Path.Combine(Ui.Dir, "noext.mkv"), f.ExplicitOutputFilepath);
+            string output = Join(f, f.ExplicitOutputFilepath);
+            Assert.Contains("matroska", Ui.Run("ffprobe", "-v error -show_entries format=format_name \"" + output + "\""));
             f.Dispose();
         }
     }
