@@ -49,9 +49,15 @@ namespace VideoConverterExpert
             bool video = !ffMpegParameters.Contains("-vn");
             bool audio = !mute;
 
+            // A video bitrate that is set takes the place of a format's fixed quality (AVI's -q:v).
+            if (videoBitrate.Trim() != "")
+            {
+                ffMpegParameters = Regex.Replace(ffMpegParameters, @"-q:v \S+ ?", "");
+            }
             string videoOptions = Option("-b:v", videoBitrate) + Option("-r", frameRate) + Option("-aspect", aspectRatio) + Option("-crf", crf);
+            string audioOptions = Option("-b:a", audioBitrate) + Option("-ar", sampleRate) + Option("-ac", audioChannels);
             string metadata = (keepMetaData ? " -map_metadata 0" : " -map_metadata -1") + (mute ? " -an" : "");
-            string options = videoOptions + Option("-b:a", audioBitrate) + Option("-ar", sampleRate) + Option("-ac", audioChannels) + metadata;
+            string options = videoOptions + audioOptions + metadata;
             if (twoPass)
             {
                 string passlog = basename + ".passlog";
@@ -72,7 +78,13 @@ namespace VideoConverterExpert
                 }
                 File.WriteAllText(listfile, list);
                 ja.ResizeOutputFilepaths.Add(listfile);
-                ja.Args = "-y -f concat -safe 0 -i \"" + listfile + "\" -c copy" + metadata;
+                if (keepMetaData && ja.InputFiles.Count > 0)
+                {
+                    // The list has no tags of its own, so the first video is a second input
+                    // for its metadata alone.
+                    metadata = " -i \"" + ja.InputFiles[0] + "\" -map 0 -map_metadata 1" + (mute ? " -an" : "");
+                }
+                ja.Args = "-y -f concat -safe 0 -i \"" + listfile + "\"" + metadata + " -c copy";
             }
             else
             {
@@ -84,7 +96,7 @@ namespace VideoConverterExpert
             {
                 ja.NormalizeFile = basename + ".normalize" + extension;
                 ja.NormalizeArgs1 = "-hide_banner -i \"" + ja.NormalizeFile + "\" -vn -af volumedetect -f null -";
-                ja.NormalizeArgs2 = "-y -i \"" + ja.NormalizeFile + "\" " + ffMpegParameters + videoOptions + " -c:v copy -af volume={0}dB";
+                ja.NormalizeArgs2 = "-y -i \"" + ja.NormalizeFile + "\" " + ffMpegParameters + videoOptions + audioOptions + " -c:v copy -af volume={0}dB";
             }
             if (drawTextArgs.drawText && video)
             {
@@ -194,7 +206,9 @@ namespace VideoConverterExpert
         private static string GetDrawTextFilter(DrawTextArgs d)
         {
             string x = d.scrollText ? "w-mod(t*" + d.scrollTextSpeed + ",w+tw)" : d.drawTextX;
-            string filter = "drawtext=expansion=none:font='" + d.drawTextFont + "':text='" + d.drawTextText.Replace("'", "\u2019") + "':fontsize=" + d.drawTextFontSize
+            // The text is quoted twice, for the drawtext option and for the filter graph, so
+            // that ":", "\", "'" and the graph's separators are drawn as typed.
+            string filter = "drawtext=expansion=none:font='" + d.drawTextFont + "':text=" + Quote(Quote(d.drawTextText)) + ":fontsize=" + d.drawTextFontSize
                 + ":fontcolor=" + d.drawTextFontColor + ":x='" + x + "':y='" + d.drawTextY + "'";
             if (d.drawTextShadow)
             {
@@ -246,6 +260,15 @@ namespace VideoConverterExpert
                 return "";
             }
             return string.Format(args, Num(-max));
+        }
+
+        /// <summary>
+        /// The value in ffmpeg's quotes, inside which every character is itself; a quote closes
+        /// them, is escaped and opens them again.
+        /// </summary>
+        private static string Quote(string value)
+        {
+            return "'" + value.Replace("'", "'\\''") + "'";
         }
 
         private static string Option(string name, string value)

@@ -14,10 +14,12 @@ namespace VideoJoiner.Tests
     /// </summary>
     public class OptionsTests
     {
-        private static string JoinTwo(string name, Action<Settings> set, bool sound = true, string size = "320x240")
+        private static string JoinTwo(string name, Action<Settings> set, bool sound = true, string size = "320x240", string extra = "")
         {
-            var f = Ui.Start(Ui.Clip("o1.mp4", size, 2, sound), Ui.Clip("o2.mp4", size, 2, sound));
+            var f = Ui.Start(Ui.Clip("o1.mp4", size, 2, sound, extra), Ui.Clip("o2.mp4", size, 2, sound, extra));
             set(Settings.Default);
+            // A stage that fails shows its error window; closed, so errstr tells of it.
+            Ui.Answer<frmError>(d => d.Close());
             string output = JoinTests.Join(f, Path.Combine(Ui.Dir, name));
             Assert.Equal("", f.errstr);
             Assert.Empty(Directory.GetFiles(Ui.Dir, Path.GetFileNameWithoutExtension(name) + ".*").Where(x => x != output));
@@ -62,6 +64,15 @@ namespace VideoJoiner.Tests
         }
 
         [Fact]
+        public void AviTakesASetVideoBitrate()
+        {
+            // Noise, so that the picture needs the bits that a higher bitrate gives.
+            long low = new FileInfo(JoinTwo("low.avi", s => { s.OFFormat = 3; s.OFVideoBitrate = "150k"; }, extra: "-vf noise=alls=30:allf=t")).Length;
+            long high = new FileInfo(JoinTwo("high.avi", s => { s.OFFormat = 3; s.OFVideoBitrate = "1000k"; }, extra: "-vf noise=alls=30:allf=t")).Length;
+            Assert.True(low < 0.7 * high, low + " " + high);
+        }
+
+        [Fact]
         public void TwoPassGivesAFileThatPlays()
         {
             string o = JoinTwo("twopass.mp4", s => { s.OFTwoPass = true; s.OFVideoBitrate = "200k"; });
@@ -78,8 +89,9 @@ namespace VideoJoiner.Tests
         [Fact]
         public void NormalizeBringsAQuietClipNearZeroDecibels()
         {
-            string o = JoinTwo("normal.mp4", s => { s.OFVolume = 10; s.OFAudioNormalize = true; });
+            string o = JoinTwo("normal.mp4", s => { s.OFVolume = 10; s.OFAudioNormalize = true; s.OFAudioBitrate = "64k"; });
             Assert.InRange(MaxVolume(o), -1.5, 0.5);
+            Assert.InRange(int.Parse(Ui.Run("ffprobe", "-v error -select_streams a -show_entries stream=bit_rate -of csv=p=0 \"" + o + "\"").Trim()), 50000, 80000);
         }
 
         [Fact]
@@ -97,7 +109,7 @@ namespace VideoJoiner.Tests
         public void DrawnTextChangesPixelsWhereAndWhenItIsDrawn()
         {
             string plain = JoinTwo("plain.mp4", s => { }, size: "320x240");
-            string o = JoinTwo("text.mp4", s => { s.OFDrawText = true; s.OFDrawTextText = "WWWW"; s.OFDrawTextFontSize = 60; s.OFDrawTextX = "0"; s.OFDrawTextY = "0"; s.OFDrawTextFontColor = "red"; s.OFDrawTextTo = true; s.OFDrawTextToTime = 1; });
+            string o = JoinTwo("text.mp4", s => { s.OFDrawText = true; s.OFDrawTextText = "WW: 1'2\\3"; s.OFDrawTextFontSize = 60; s.OFDrawTextX = "0"; s.OFDrawTextY = "0"; s.OFDrawTextFontColor = "red"; s.OFDrawTextTo = true; s.OFDrawTextToTime = 1; });
             Assert.NotEqual(Pixel(plain, 0.5, 10, 25), Pixel(o, 0.5, 10, 25));
             Assert.Equal(Pixel(plain, 3, 10, 25), Pixel(o, 3, 10, 25));
         }
@@ -126,10 +138,10 @@ namespace VideoJoiner.Tests
         [Fact]
         public void QuickJoinCopiesTheStreamsAndKeepMetadataKeepsTags()
         {
-            string o = JoinTwo("quick.mkv", s => { s.OFQuickJoin = true; s.OFKeepMetadata = true; });
+            string o = JoinTwo("quick.mkv", s => { s.OFQuickJoin = true; s.OFKeepMetadata = true; }, extra: "-metadata title=\"First clip\"");
             Assert.Contains("Stream #0:0", Ui.Run("ffprobe", "\"" + o + "\""));
             Assert.Equal(4.0, Ui.Duration(o), 0);
-            Assert.Contains("Lavf", Probe(o, "format_tags=encoder"));
+            Assert.Contains("TAG:title=First clip", Probe(o, "format_tags=title"));
         }
     }
 }
