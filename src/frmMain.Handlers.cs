@@ -109,6 +109,12 @@ namespace VideoConverterExpert
             mediaPanel.Enabled = val;
             tsbPause.Enabled = val;
             tsbStop.Enabled = val;
+            // With no video left in the list the preview is stopped and emptied.
+            if (!val && videoPlayer != null)
+            {
+                videoPlayer.Open(null, 0);
+                btnStop_Click(null, null);
+            }
         }
 
         #region Adding videos

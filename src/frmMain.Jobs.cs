@@ -411,7 +411,7 @@ namespace VideoConverterExpert
 
         private void shareWithEmailToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            OpenFile("mailto:?subject=" + HttpUtility.UrlPathEncode(Application.ProductName) + "&body=" + HttpUtility.UrlPathEncode(Localizer.Translate("Join and convert videos with") + " " + Application.ProductName + " : " + Settings.Default.WebPage));
+            OpenFile("mailto:?subject=" + Uri.EscapeDataString(Application.ProductName) + "&body=" + Uri.EscapeDataString(Localizer.Translate("Join and convert videos with") + " " + Application.ProductName + " : " + Settings.Default.WebPage));
         }
 
         private void enterLicenseKeyToolStripMenuItem_Click(object sender, EventArgs e)

@@ -1,6 +1,7 @@
 // Stand-in for a media engine that renders video and sound, which this host doesn't have. It keeps
 // a player's state (file, playing, position, volume, mute) and advances the position in real time
-// while it plays; it renders nothing, the window shows the frame at its position.
+// while it plays, up to the end, where it stops; it renders nothing, the window shows the frame at
+// its position.
 using System;
 using System.Diagnostics;
 
@@ -50,8 +51,8 @@ namespace VideoConverterExpert
             get { return Math.Min(DurationMsecs, startMsecs + (int)clock.ElapsedMilliseconds); }
             set
             {
-                startMsecs = Math.Max(0, Math.Min(DurationMsecs, value));
-                if (clock.IsRunning)
+                // At the end of the video the player has stopped, so a seek there doesn't play on.
+                if (IsPlaying)
                 {
                     clock.Restart();
                 }
@@ -59,6 +60,7 @@ namespace VideoConverterExpert
                 {
                     clock.Reset();
                 }
+                startMsecs = Math.Max(0, Math.Min(DurationMsecs, value));
             }
         }
     }

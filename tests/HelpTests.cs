@@ -14,13 +14,14 @@ namespace VideoJoiner.Tests
         public void LinksReachTheBrowserEncodedAndTheLicenceKeyIsRefused()
         {
             var f = Ui.Start();
+            Settings.Default.WebPage = "https://example.com/video joiner?x=1&y=2";
             foreach (string handler in new[] { "helpUsersManualToolStripMenuItem_Click", "shareOnFacebookToolStripMenuItem_Click", "shareWithEmailToolStripMenuItem_Click", "buyApplicationToolStripMenuItem_Click" })
             {
                 Ui.Call(f, handler);
             }
             Ui.Pump(500);
-            Assert.Equal(new[] { "xdg-open https://example.com/buy", "xdg-open https://example.com/manual", "xdg-open https://www.facebook.com/sharer/sharer.php?u=https%3a%2f%2fexample.com%2f",
-                "xdg-open mailto:?subject=Video%20Joiner&body=Join%20and%20convert%20videos%20with%20Video%20Joiner%20:%20https://example.com/" }, File.ReadAllLines(Ui.StubsLog).OrderBy(l => l).ToArray());
+            Assert.Equal(new[] { "xdg-open https://example.com/buy", "xdg-open https://example.com/manual", "xdg-open https://www.facebook.com/sharer/sharer.php?u=https%3a%2f%2fexample.com%2fvideo+joiner%3fx%3d1%26y%3d2",
+                "xdg-open mailto:?subject=Video%20Joiner&body=Join%20and%20convert%20videos%20with%20Video%20Joiner%20%3A%20https%3A%2F%2Fexample.com%2Fvideo%20joiner%3Fx%3D1%26y%3D2" }, File.ReadAllLines(Ui.StubsLog).OrderBy(l => l).ToArray());
 
             string answer = "";
             Ui.Answer<frmInputBox>(d => { d.txtValue.Text = "ABCD-1234"; d.DialogResult = DialogResult.OK; Ui.AnswerMessage(DialogResult.OK, m => answer = m); });

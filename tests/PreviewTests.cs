@@ -53,6 +53,22 @@ namespace VideoJoiner.Tests
             Assert.False(player.IsPlaying);
             Assert.Equal(0, player.Position);
             Assert.StartsWith("00:00:00", time.Text);
+
+            // At the end the player has stopped: a seek shows its position, and Play goes on from it.
+            toolbar.Items["tsbCutPlayPreview"].PerformClick();
+            ((Button)panel.Controls["btnFastForward"]).PerformClick();
+            Ui.Pump(700);
+            ((Button)panel.Controls["btnRewind"]).PerformClick();
+            Ui.Pump(700);
+            Assert.Equal("00:00:00 / 00:00:10", time.Text);
+            ((Button)panel.Controls["btnPlay"]).PerformClick();
+            Ui.Pump(1500);
+            Assert.True(player.IsPlaying);
+            Assert.StartsWith("00:00:01", time.Text);
+
+            Ui.Call(f, "clearToolStripMenuItem_Click");
+            Assert.False(player.IsPlaying);
+            Assert.Equal("00:00:00 / 00:00:00", time.Text);
             f.Dispose();
         }
     }
