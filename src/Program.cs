@@ -21,7 +21,13 @@ namespace VideoConverterExpert
                 Messages.Args = args.Skip(1).ToArray();
             }
             Application.EnableVisualStyles();
-            Application.Run(new frmMain());
+            frmMain main = new frmMain();
+            // Under Mono a loop inside a handler (a join's DoEvents, a message box) takes the quit
+            // that closing the window posts, and one posted after the window is gone is dropped, so
+            // Run would wait on with no window. Once a loop is idle with the window gone, the
+            // program ends as the convert-only path does; closing the window saved the settings.
+            Application.Idle += delegate { if (main.IsDisposed) Environment.Exit(0); };
+            Application.Run(main);
         }
     }
 }
