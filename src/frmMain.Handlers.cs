@@ -109,11 +109,13 @@ namespace VideoConverterExpert
             mediaPanel.Enabled = val;
             tsbPause.Enabled = val;
             tsbStop.Enabled = val;
-            // With no video left in the list the preview is stopped and emptied.
+            // With no video left in the list the preview is stopped, emptied and let go, so that
+            // Play opens a video of the next list.
             if (!val && videoPlayer != null)
             {
                 videoPlayer.Open(null, 0);
                 btnStop_Click(null, null);
+                videoPlayer = null;
             }
         }
 

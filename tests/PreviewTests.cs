@@ -10,7 +10,8 @@ namespace VideoJoiner.Tests
         [Fact]
         public void PlayPauseStopSeekAndSoundDriveThePlayerAndThePicture()
         {
-            var f = Ui.Start(Ui.Clip("p.mp4", "160x120", 10));
+            string clip = Ui.Clip("p.mp4", "160x120", 10);
+            var f = Ui.Start(clip);
             f.dgVideo.Rows[0].Selected = true;
             var panel = f.Controls["panel1"];
             var position = (TrackBar)panel.Controls["msPosition"];
@@ -69,6 +70,10 @@ namespace VideoJoiner.Tests
             Ui.Call(f, "clearToolStripMenuItem_Click");
             Assert.False(player.IsPlaying);
             Assert.Equal("00:00:00 / 00:00:00", time.Text);
+            f.AddFile(clip);
+            f.dgVideo.ClearSelection();
+            ((Button)panel.Controls["btnPlay"]).PerformClick();
+            Assert.True(Ui.Field<VideoPlayer>(f, "videoPlayer").IsPlaying);
             f.Dispose();
         }
     }
