@@ -130,7 +130,8 @@ namespace VideoConverterExpert
 				f2.lblOutputFile.Text = Path.GetFileName(ja.JoinFile);
 
 				// ConversionStopped is checked before each stage, so a stop ends the chain without
-				// starting another encoder run.
+				// starting another encoder run. A run that wrote no JoinFile ends it too, before a
+				// stage moves that file, and the finally block reports the encoder's error.
 				if ((ConversionStopped))
 					return;
 
@@ -174,7 +175,7 @@ namespace VideoConverterExpert
 					}
 				}
 
-				if ((ConversionStopped))
+				if ((ConversionStopped) || (!File.Exists(ja.JoinFile)))
 					return;
 				
 				// Normalizing takes two runs. The first run's encoder output is parsed into the
@@ -218,7 +219,7 @@ namespace VideoConverterExpert
 
 				if ((ja.DrawTextArgs != string.Empty))
 				{
-					if ((ConversionStopped))
+					if ((ConversionStopped) || (!File.Exists(ja.JoinFile)))
 						return;
 					// Each post-processing stage renames the current result to its own temporary
 					// file and writes JoinFile again. This keeps JoinFile as the latest output,
@@ -235,7 +236,7 @@ namespace VideoConverterExpert
 
 				if ((ja.JoinFileWithNoFilter != string.Empty))
 				{
-					if ((ConversionStopped))
+					if ((ConversionStopped) || (!File.Exists(ja.JoinFile)))
 						return;
 					File.Move(ja.JoinFile, ja.JoinFileWithNoFilter);
 

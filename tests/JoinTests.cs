@@ -94,10 +94,15 @@ namespace VideoJoiner.Tests
             Assert.Contains("Invalid data found when processing input", error);
 
             Ui.Call(f, "clearToolStripMenuItem_Click");
-            error = "";
-            Ui.Answer<frmError>(d => { error = d.Controls["txtError"].Text; d.Close(); });
-            Join(f, Path.Combine(Ui.Dir, "empty.mp4"));
-            Assert.Contains("does not contain any stream", error);
+            // With normalize on, the stage after the failed run must not end the join.
+            foreach (bool normalize in new[] { false, true })
+            {
+                VideoConverterExpert.Properties.Settings.Default.OFAudioNormalize = normalize;
+                error = "";
+                Ui.Answer<frmError>(d => { error = d.Controls["txtError"].Text; d.Close(); });
+                Join(f, Path.Combine(Ui.Dir, "empty.mp4"));
+                Assert.Contains("does not contain any stream", error);
+            }
             f.Dispose();
         }
 
