@@ -74,12 +74,14 @@ namespace VideoConverterExpert
 				errstr = "";
 				CompletedSecs = 0;
 
-				frmOutputFormat f = new frmOutputFormat();
-				if ((f.ShowDialog() == DialogResult.Cancel))
-					return;
-				extension = f.Extension;
+				using (frmOutputFormat f = new frmOutputFormat())
+				{
+					if ((f.ShowDialog() == DialogResult.Cancel))
+						return;
+					extension = f.Extension;
 
-				ffMpegParameters = f.FFMpegParameters + " " + Settings.Default.OFAdditionalParameters;
+					ffMpegParameters = f.FFMpegParameters + " " + Settings.Default.OFAdditionalParameters;
+				}
 
 				JoinArgsHelper jah = new JoinArgsHelper(videoTable);
 

@@ -647,10 +647,12 @@ namespace VideoConverterExpert
                 using (Graphics g = Graphics.FromImage(b))
                 {
                     fi = new FFMPEGInfo(filepath);
-                    // When the probe fails, nothing is added and no message is shown. The finally
-                    // block still restores the cursor.
+                    // When the probe fails, nothing is added and no message is shown, and the card
+                    // is let go. The finally block still restores the cursor.
                     if (!fi.Success)
                     {
+                        g.Dispose();
+                        b.Dispose();
                         return;
                     }
                     string position = StrUtils.GetMsecsAsString(fi.DurationMsecs / 2);
@@ -662,6 +664,7 @@ namespace VideoConverterExpert
                     if (_imgsnap.Img != null)
                     {
                         g.DrawImage(_imgsnap.Img, new Rectangle(left, top, 156, 100));
+                        _imgsnap.Img.Dispose();
                     }
 
                     g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
@@ -685,6 +688,7 @@ namespace VideoConverterExpert
                     string s2 = Localizer.Trans("Audio") + " : " + fi.AudioEncoder + " " + fi.AudioSamplingRate +
                         " " + fi.AudioBitRate + " " + fi.AudioChannels + " " + fi.AudioSampleFormat;
                     g.DrawString(s2, f, Brushes.DimGray, new PointF(left, top));
+                    f.Dispose();
                 }
 
                 // Each row holds the preview bitmap, the duration in milliseconds and the probe
