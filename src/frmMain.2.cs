@@ -33,20 +33,26 @@ namespace VideoConverterExpert
 			// never starts a second job.
 			if ((ConversionStarted))
 			{
-				if ((!(psFFMpeg.HasExited)))
+				// HasExited throws on a process that the worker has not started yet or has already let go;
+				// such a click is ignored.
+				try
 				{
-					ProcessControl.SuspendProcess(psFFMpeg.Id);
-					ConversionPaused = true;
-					ConversionStarted = false;
-					progressTimer.Enabled = false;
-
-					if ((frmProgress.Instance != null))
+					if ((!(psFFMpeg.HasExited)))
 					{
-						frmProgress.Instance.btnPause.Image = ImageResources.flash1;
-						frmProgress.Instance.btnPause.Text = Localizer.Translate("Resume");
-						frmProgress.Instance.timTime.Enabled = false;
+						ProcessControl.SuspendProcess(psFFMpeg.Id);
+						ConversionPaused = true;
+						ConversionStarted = false;
+						progressTimer.Enabled = false;
+
+						if ((frmProgress.Instance != null))
+						{
+							frmProgress.Instance.btnPause.Image = ImageResources.flash1;
+							frmProgress.Instance.btnPause.Text = Localizer.Translate("Resume");
+							frmProgress.Instance.timTime.Enabled = false;
+						}
 					}
 				}
+				catch { }
 				return;
 			}
 			else if ((ConversionPaused))

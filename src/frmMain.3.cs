@@ -29,20 +29,25 @@ namespace VideoConverterExpert
             if (ConversionStarted)
             {
                 // The pause only happens while an encoder process is alive. Otherwise the method
-                // returns with both flags unchanged.
-                if (psFFMpeg != null && !psFFMpeg.HasExited)
+                // returns with both flags unchanged, also when HasExited throws on a process that the
+                // worker has not started yet or has already let go.
+                try
                 {
-                    ProcessControl.SuspendProcess(psFFMpeg.Id);
-                    ConversionPaused = true;
-                    ConversionStarted = false;
-                    progressTimer.Enabled = false;
-                    if (frmProgress.Instance != null)
+                    if (psFFMpeg != null && !psFFMpeg.HasExited)
                     {
-                        frmProgress.Instance.btnPause.Image = ImageResources.flash1;
-                        frmProgress.Instance.btnPause.Text = Localizer.Trans("Resume");
-                        frmProgress.Instance.timTime.Enabled = false;
+                        ProcessControl.SuspendProcess(psFFMpeg.Id);
+                        ConversionPaused = true;
+                        ConversionStarted = false;
+                        progressTimer.Enabled = false;
+                        if (frmProgress.Instance != null)
+                        {
+                            frmProgress.Instance.btnPause.Image = ImageResources.flash1;
+                            frmProgress.Instance.btnPause.Text = Localizer.Trans("Resume");
+                            frmProgress.Instance.timTime.Enabled = false;
+                        }
                     }
                 }
+                catch { }
                 return;
             }
             else if (ConversionPaused)

@@ -29,10 +29,13 @@ namespace VideoJoiner.Tests
             t.Tick += (s, e) =>
             {
                 if (frmProgress.Instance == null) return;
+                // A job that fails at once may end between two ticks, so each number is also taken as it is shown.
+                if (counts.Count == 0) frmProgress.Instance.lblJoinNumber.TextChanged += (o, args) => counts.Add(((Label)o).Text);
                 string job = frmProgress.Instance.lblJoinNumber.Text;
                 if (!counts.Contains(job)) counts.Add(job);
                 if (paused.Contains(job)) return;
-                try { int started = f.psFFMpeg.Id; } catch { return; }
+                // A click before the worker has started the encoder must not fail the job; a pause it makes after all is undone.
+                try { int started = f.psFFMpeg.Id; } catch { frmProgress.Instance.btnPause.PerformClick(); if (f.ConversionPaused) frmProgress.Instance.btnPause.PerformClick(); return; }
                 // Pause and resume each job once its encoder runs: every job must still be listed.
                 paused.Add(job);
                 frmProgress.Instance.btnPause.PerformClick();
