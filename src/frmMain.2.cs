@@ -125,7 +125,7 @@ namespace VideoConverterExpert
 				}
 
 				progressTimer.Enabled = true;
-				conversionStatusLabel.Visible = true;
+				lblElapsedTime.Visible = true;
 
 				SetControlsEnabled(false);
 

@@ -71,7 +71,7 @@ namespace VideoConverterExpert
             ConversionStopped = false;
             ConversionStarted = true;
             progressTimer.Enabled = true;
-            conversionStatusLabel.Visible = true;
+            lblElapsedTime.Visible = true;
             SetControlsEnabled(false);
             frmProgress fp = new frmProgress(true);
             if (!Messages.RunFromCommandLine)
@@ -532,7 +532,7 @@ namespace VideoConverterExpert
             // Counts timer ticks. It is reset to zero when the batch ends.
             ConversionProgressTime++;
             TimeSpan t = new TimeSpan(0, 0, ConversionProgressTime);
-            conversionStatusLabel.Text = t.ToString();
+            lblElapsedTime.Text = t.ToString();
         }
 
         public void CreateFFMpegProcess()

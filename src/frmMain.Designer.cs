@@ -7,17 +7,17 @@ namespace VideoConverterExpert {
             openVideoDialog = new System.Windows.Forms.OpenFileDialog();
             fileListContextMenu = new System.Windows.Forms.ContextMenuStrip(components);
             playMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            removeContextItem = new System.Windows.Forms.ToolStripMenuItem();
-            clearContextItem = new System.Windows.Forms.ToolStripMenuItem();
-            openFolderContextItem = new System.Windows.Forms.ToolStripMenuItem();
-            showInExplorerContextItem = new System.Windows.Forms.ToolStripMenuItem();
+            openToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            exploreToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            copyFullPathToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            videoInfoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             progressTimer = new System.Windows.Forms.Timer(components);
             toolTipHelp = new System.Windows.Forms.ToolTip(components);
-            playButton = new GlowButton.GlowButton();
-            pauseButton = new GlowButton.GlowButton();
-            addButton = new GlowButton.GlowButton();
-            removeButton = new GlowButton.GlowButton();
-            clearButton = new GlowButton.GlowButton();
+            btnMute = new GlowButton.GlowButton();
+            btnStop = new GlowButton.GlowButton();
+            btnPlay = new GlowButton.GlowButton();
+            btnFastForward = new GlowButton.GlowButton();
+            btnRewind = new GlowButton.GlowButton();
             folderBrowser = new System.Windows.Forms.FolderBrowserDialog();
             saveVideoDialog = new System.Windows.Forms.SaveFileDialog();
             timer1 = new System.Windows.Forms.Timer(components);
@@ -26,100 +26,100 @@ namespace VideoConverterExpert {
             previewTimer = new System.Windows.Forms.Timer(components);
             previewBox = new System.Windows.Forms.PictureBox();
             mediaPanel = new System.Windows.Forms.Panel();
-            seekSlider = new MediaSlider.MediaSlider();
-            volumeSlider = new MediaSlider.MediaSlider();
+            msVolume = new MediaSlider.MediaSlider();
+            msPosition = new MediaSlider.MediaSlider();
             durationLabel = new System.Windows.Forms.Label();
             mainStatusBar = new System.Windows.Forms.StatusStrip();
             statusMessageLabel = new System.Windows.Forms.ToolStripStatusLabel();
-            statusDurationLabel = new System.Windows.Forms.ToolStripStatusLabel();
-            statusInfoLabel = new System.Windows.Forms.ToolStripStatusLabel();
-            conversionStatusLabel = new System.Windows.Forms.ToolStripStatusLabel();
+            slblTotalVideos = new System.Windows.Forms.ToolStripStatusLabel();
+            slblTotalDuration = new System.Windows.Forms.ToolStripStatusLabel();
+            lblElapsedTime = new System.Windows.Forms.ToolStripStatusLabel();
             mainToolStrip = new System.Windows.Forms.ToolStrip();
             tsbAdd = new System.Windows.Forms.ToolStripSplitButton();
             tsbAddFolder = new System.Windows.Forms.ToolStripSplitButton();
-            tsbStart = new System.Windows.Forms.ToolStripButton();
+            tsbRemove = new System.Windows.Forms.ToolStripButton();
             toolbarSeparator = new System.Windows.Forms.ToolStripSeparator();
             tsbMoveUp = new System.Windows.Forms.ToolStripButton();
             tsbMoveDown = new System.Windows.Forms.ToolStripButton();
-            tsbPause = new System.Windows.Forms.ToolStripButton();
-            tsbStop = new System.Windows.Forms.ToolStripButton();
-            playMenuSeparator = new System.Windows.Forms.ToolStripSeparator();
-            tsbClear = new System.Windows.Forms.ToolStripButton();
+            tsbCutPlayPreview = new System.Windows.Forms.ToolStripButton();
+            tsbStopPreview = new System.Windows.Forms.ToolStripButton();
+            toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+            tsbConvertVideos = new System.Windows.Forms.ToolStripButton();
             mainMenuStrip = new System.Windows.Forms.MenuStrip();
             fileMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            profileSaveMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            profileLoadMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            helpLinkMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            settingsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            settingsSaveMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            profileMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            saveOutputDialog = new System.Windows.Forms.ToolStripMenuItem();
-            settingsSeparator = new System.Windows.Forms.ToolStripSeparator();
-            editMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            splitMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            trimMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            cropMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            rotateMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            flipMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            finishSeparator = new System.Windows.Forms.ToolStripSeparator();
-            shutdownMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            sleepMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            hibernateMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            scaleMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            watermarkMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            actualSizeMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            addFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            addFolderToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            importVideosFromTextFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            importVideosFromCSVFIleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            importVideosFromExcelFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            enterListOfVideosToJoinToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            saveCurrentSelectionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            toolStripMenuItem1 = new System.Windows.Forms.ToolStripSeparator();
+            exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            editToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            removeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            clearToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            moveUpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            moveDownToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
+            selectAllToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            unselectAllToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            invertSelectionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            optionsToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            optionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            defaultOutputFormatToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             whenFinishedToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            viewSeparator = new System.Windows.Forms.ToolStripSeparator();
-            filterMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            editSeparator = new System.Windows.Forms.ToolStripSeparator();
-            undoMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            redoMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            historySeparator = new System.Windows.Forms.ToolStripSeparator();
-            zoomInMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            zoomOutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            fitMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            minimizeMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            closeWindowMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            logMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            toolStripMenuItem3 = new System.Windows.Forms.ToolStripSeparator();
+            setOutputFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            toolStripMenuItem6 = new System.Windows.Forms.ToolStripSeparator();
+            useFFMPEG64bitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            useFFMPEG32bitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
+            copyEXIFInformationFromSourceVideoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            keepCreationDateFromSourceVideoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            keepLastModificationDateFromSourceVideoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            showConversionResultWindowToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            showTestConvertOptionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             mergeMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            restoreMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            maximizeMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            folderSeparator = new System.Windows.Forms.ToolStripSeparator();
-            openFirstOutputMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            renameFirstOutputMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            deleteFirstOutputMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            playFirstOutputMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            showFirstOutputMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            audioMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            testConvertToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            tiToolsFileSizeBitrates = new System.Windows.Forms.ToolStripMenuItem();
+            toolStripMenuItem2 = new System.Windows.Forms.ToolStripSeparator();
+            tiToolsPlayOutputCommand = new System.Windows.Forms.ToolStripMenuItem();
+            tiToolsOpenOutput = new System.Windows.Forms.ToolStripMenuItem();
+            tiToolsExploreOutput = new System.Windows.Forms.ToolStripMenuItem();
+            tiToolsCopyPathOutput = new System.Windows.Forms.ToolStripMenuItem();
+            tiToolsVideoInfoOutput = new System.Windows.Forms.ToolStripMenuItem();
+            languageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             languages1ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             languages2ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            formatMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            viewLogMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            viewSourceMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            copyMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            checkUpdateMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            languageMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            viewMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            zoomMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            presetMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            outputMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            convertMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            addMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            resetMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            fileMenuSeparator = new System.Windows.Forms.ToolStripSeparator();
-            pasteMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            openMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            saveMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            exitMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            toolsMenuSeparator = new System.Windows.Forms.ToolStripSeparator();
-            fullscreenMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            optionsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            helpMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            downloadFreeApplicationsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            buyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            buyApplicationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            enterLicenseKeyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            pleaseShareToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            shareOnFacebookToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            shareOnTwitterToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            shareOnGooglePlusToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            shareOnLinkedinToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            shareWithEmailToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            helpUsersManualToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            commandLineArgumentsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            toolStripMenuItem4 = new System.Windows.Forms.ToolStripSeparator();
+            pleaseDonateToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            dordeRoPRODUCTCATALOGToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            followUsOnTwitterToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            visit4dordeRoWebpageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            toolStripMenuItem9 = new System.Windows.Forms.ToolStripSeparator();
+            checkForNewVersionEachWeekToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            feedbackToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            checkForNewVersionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             aboutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             dgVideo = new System.Windows.Forms.DataGridView();
             indexColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             thumbnailColumn = new System.Windows.Forms.DataGridViewImageColumn();
-            durationColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            dataGridViewTextBoxColumn1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             videoImageColumn = new System.Windows.Forms.DataGridViewImageColumn();
             fileListContextMenu.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(previewBox)).BeginInit();
@@ -136,7 +136,7 @@ namespace VideoConverterExpert {
             // 
             // fileListContextMenu
             // 
-            fileListContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { playMenuItem, removeContextItem, clearContextItem, openFolderContextItem, showInExplorerContextItem });
+            fileListContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { playMenuItem, openToolStripMenuItem, exploreToolStripMenuItem, copyFullPathToolStripMenuItem, videoInfoToolStripMenuItem });
             fileListContextMenu.Name = "cmsVideos";
             resources.ApplyResources(fileListContextMenu, "cmsVideos");
             fileListContextMenu.Opening += new System.ComponentModel.CancelEventHandler(cmsVideos_Opening);
@@ -148,158 +148,158 @@ namespace VideoConverterExpert {
             resources.ApplyResources(playMenuItem, "playToolStripMenuItem");
             playMenuItem.Click += new System.EventHandler(playToolStripMenuItem_Click);
             // 
-            // removeContextItem
+            // openToolStripMenuItem
             // 
-            removeContextItem.Image = App.Localization.ImageResources.flash;
-            removeContextItem.Name = "openToolStripMenuItem";
-            resources.ApplyResources(removeContextItem, "openToolStripMenuItem");
-            removeContextItem.Click += new System.EventHandler(openToolStripMenuItem_Click);
+            openToolStripMenuItem.Image = App.Localization.ImageResources.flash;
+            openToolStripMenuItem.Name = "openToolStripMenuItem";
+            resources.ApplyResources(openToolStripMenuItem, "openToolStripMenuItem");
+            openToolStripMenuItem.Click += new System.EventHandler(openToolStripMenuItem_Click);
             // 
-            // clearContextItem
+            // exploreToolStripMenuItem
             // 
-            clearContextItem.Image = App.Localization.ImageResources.folder;
-            clearContextItem.Name = "exploreToolStripMenuItem";
-            resources.ApplyResources(clearContextItem, "exploreToolStripMenuItem");
-            clearContextItem.Click += new System.EventHandler(exploreToolStripMenuItem_Click);
+            exploreToolStripMenuItem.Image = App.Localization.ImageResources.folder;
+            exploreToolStripMenuItem.Name = "exploreToolStripMenuItem";
+            resources.ApplyResources(exploreToolStripMenuItem, "exploreToolStripMenuItem");
+            exploreToolStripMenuItem.Click += new System.EventHandler(exploreToolStripMenuItem_Click);
             // 
-            // openFolderContextItem
+            // copyFullPathToolStripMenuItem
             // 
-            openFolderContextItem.Image = App.Localization.ImageResources.copy;
-            openFolderContextItem.Name = "copyFullPathToolStripMenuItem";
-            resources.ApplyResources(openFolderContextItem, "copyFullPathToolStripMenuItem");
-            openFolderContextItem.Click += new System.EventHandler(copyFullPathToolStripMenuItem_Click);
+            copyFullPathToolStripMenuItem.Image = App.Localization.ImageResources.copy;
+            copyFullPathToolStripMenuItem.Name = "copyFullPathToolStripMenuItem";
+            resources.ApplyResources(copyFullPathToolStripMenuItem, "copyFullPathToolStripMenuItem");
+            copyFullPathToolStripMenuItem.Click += new System.EventHandler(copyFullPathToolStripMenuItem_Click);
             // 
-            // showInExplorerContextItem
+            // videoInfoToolStripMenuItem
             // 
-            showInExplorerContextItem.Image = App.Localization.ImageResources.information;
-            showInExplorerContextItem.Name = "videoInfoToolStripMenuItem";
-            resources.ApplyResources(showInExplorerContextItem, "videoInfoToolStripMenuItem");
-            showInExplorerContextItem.Click += new System.EventHandler(videoInfoToolStripMenuItem_Click);
+            videoInfoToolStripMenuItem.Image = App.Localization.ImageResources.information;
+            videoInfoToolStripMenuItem.Name = "videoInfoToolStripMenuItem";
+            resources.ApplyResources(videoInfoToolStripMenuItem, "videoInfoToolStripMenuItem");
+            videoInfoToolStripMenuItem.Click += new System.EventHandler(videoInfoToolStripMenuItem_Click);
             // 
             // progressTimer
             // 
             progressTimer.Interval = 1000;
             progressTimer.Tick += new System.EventHandler(OnProgressTimerTick);
             // 
-            // playButton
+            // btnMute
             // 
-            resources.ApplyResources(playButton, "btnMute");
-            playButton.BackColor = System.Drawing.Color.FromArgb(31, 31, 31);
-            playButton.Checked = false;
-            playButton.CheckedBorderColor = System.Drawing.Color.WhiteSmoke;
-            playButton.CheckStyle = GlowButton.GlowButton.CheckedStyle.Image;
-            playButton.ContextMenuStrip = null;
-            playButton.FocusedMask = false;
-            playButton.FocusOnHover = false;
-            playButton.Image = App.Localization.ImageResources.mute;
-            playButton.ImageCheckedColor = System.Drawing.Color.Firebrick;
-            playButton.ImageDisabledColor = System.Drawing.Color.Transparent;
-            playButton.ImageFocusedColor = System.Drawing.Color.SkyBlue;
-            playButton.ImageGlowColor = System.Drawing.Color.SteelBlue;
-            playButton.ImageGlowFactor = 2;
-            playButton.ImageHoverColor = System.Drawing.Color.LightSkyBlue;
-            playButton.ImageMirror = true;
-            playButton.ImagePressedColor = System.Drawing.Color.SteelBlue;
-            playButton.Name = "btnMute";
-            playButton.Tag = "Mute";
-            toolTipHelp.SetToolTip(playButton, resources.GetString("btnMute.ToolTip"));
-            playButton.Click += new System.EventHandler(btnMute_Click);
+            resources.ApplyResources(btnMute, "btnMute");
+            btnMute.BackColor = System.Drawing.Color.FromArgb(31, 31, 31);
+            btnMute.Checked = false;
+            btnMute.CheckedBorderColor = System.Drawing.Color.WhiteSmoke;
+            btnMute.CheckStyle = GlowButton.GlowButton.CheckedStyle.Image;
+            btnMute.ContextMenuStrip = null;
+            btnMute.FocusedMask = false;
+            btnMute.FocusOnHover = false;
+            btnMute.Image = App.Localization.ImageResources.mute;
+            btnMute.ImageCheckedColor = System.Drawing.Color.Firebrick;
+            btnMute.ImageDisabledColor = System.Drawing.Color.Transparent;
+            btnMute.ImageFocusedColor = System.Drawing.Color.SkyBlue;
+            btnMute.ImageGlowColor = System.Drawing.Color.SteelBlue;
+            btnMute.ImageGlowFactor = 2;
+            btnMute.ImageHoverColor = System.Drawing.Color.LightSkyBlue;
+            btnMute.ImageMirror = true;
+            btnMute.ImagePressedColor = System.Drawing.Color.SteelBlue;
+            btnMute.Name = "btnMute";
+            btnMute.Tag = "Mute";
+            toolTipHelp.SetToolTip(btnMute, resources.GetString("btnMute.ToolTip"));
+            btnMute.Click += new System.EventHandler(btnMute_Click);
             // 
-            // pauseButton
+            // btnStop
             // 
-            resources.ApplyResources(pauseButton, "btnStop");
-            pauseButton.BackColor = System.Drawing.Color.FromArgb(31, 31, 31);
-            pauseButton.Checked = false;
-            pauseButton.CheckedBorderColor = System.Drawing.Color.WhiteSmoke;
-            pauseButton.CheckStyle = GlowButton.GlowButton.CheckedStyle.None;
-            pauseButton.ContextMenuStrip = null;
-            pauseButton.FocusedMask = false;
-            pauseButton.FocusOnHover = false;
-            pauseButton.Image = App.Localization.ImageResources.stop;
-            pauseButton.ImageCheckedColor = System.Drawing.Color.SteelBlue;
-            pauseButton.ImageDisabledColor = System.Drawing.Color.Transparent;
-            pauseButton.ImageFocusedColor = System.Drawing.Color.SkyBlue;
-            pauseButton.ImageGlowColor = System.Drawing.Color.SteelBlue;
-            pauseButton.ImageGlowFactor = 2;
-            pauseButton.ImageHoverColor = System.Drawing.Color.LightSkyBlue;
-            pauseButton.ImageMirror = true;
-            pauseButton.ImagePressedColor = System.Drawing.Color.SteelBlue;
-            pauseButton.Name = "btnStop";
-            pauseButton.Tag = "Stop";
-            toolTipHelp.SetToolTip(pauseButton, resources.GetString("btnStop.ToolTip"));
-            pauseButton.Click += new System.EventHandler(btnStop_Click);
+            resources.ApplyResources(btnStop, "btnStop");
+            btnStop.BackColor = System.Drawing.Color.FromArgb(31, 31, 31);
+            btnStop.Checked = false;
+            btnStop.CheckedBorderColor = System.Drawing.Color.WhiteSmoke;
+            btnStop.CheckStyle = GlowButton.GlowButton.CheckedStyle.None;
+            btnStop.ContextMenuStrip = null;
+            btnStop.FocusedMask = false;
+            btnStop.FocusOnHover = false;
+            btnStop.Image = App.Localization.ImageResources.stop;
+            btnStop.ImageCheckedColor = System.Drawing.Color.SteelBlue;
+            btnStop.ImageDisabledColor = System.Drawing.Color.Transparent;
+            btnStop.ImageFocusedColor = System.Drawing.Color.SkyBlue;
+            btnStop.ImageGlowColor = System.Drawing.Color.SteelBlue;
+            btnStop.ImageGlowFactor = 2;
+            btnStop.ImageHoverColor = System.Drawing.Color.LightSkyBlue;
+            btnStop.ImageMirror = true;
+            btnStop.ImagePressedColor = System.Drawing.Color.SteelBlue;
+            btnStop.Name = "btnStop";
+            btnStop.Tag = "Stop";
+            toolTipHelp.SetToolTip(btnStop, resources.GetString("btnStop.ToolTip"));
+            btnStop.Click += new System.EventHandler(btnStop_Click);
             // 
-            // addButton
+            // btnPlay
             // 
-            resources.ApplyResources(addButton, "btnPlay");
-            addButton.BackColor = System.Drawing.Color.FromArgb(31, 31, 31);
-            addButton.Checked = false;
-            addButton.CheckedBorderColor = System.Drawing.Color.WhiteSmoke;
-            addButton.CheckStyle = GlowButton.GlowButton.CheckedStyle.None;
-            addButton.ContextMenuStrip = null;
-            addButton.FocusedMask = false;
-            addButton.FocusOnHover = false;
-            addButton.Image = App.Localization.ImageResources.play;
-            addButton.ImageCheckedColor = System.Drawing.Color.SteelBlue;
-            addButton.ImageDisabledColor = System.Drawing.Color.Transparent;
-            addButton.ImageFocusedColor = System.Drawing.Color.SkyBlue;
-            addButton.ImageGlowColor = System.Drawing.Color.SteelBlue;
-            addButton.ImageGlowFactor = 2;
-            addButton.ImageHoverColor = System.Drawing.Color.LightSkyBlue;
-            addButton.ImageMirror = true;
-            addButton.ImagePressedColor = System.Drawing.Color.SteelBlue;
-            addButton.Name = "btnPlay";
-            addButton.Tag = "Play/Pause";
-            toolTipHelp.SetToolTip(addButton, resources.GetString("btnPlay.ToolTip"));
-            addButton.Click += new System.EventHandler(btnPlay_Click);
+            resources.ApplyResources(btnPlay, "btnPlay");
+            btnPlay.BackColor = System.Drawing.Color.FromArgb(31, 31, 31);
+            btnPlay.Checked = false;
+            btnPlay.CheckedBorderColor = System.Drawing.Color.WhiteSmoke;
+            btnPlay.CheckStyle = GlowButton.GlowButton.CheckedStyle.None;
+            btnPlay.ContextMenuStrip = null;
+            btnPlay.FocusedMask = false;
+            btnPlay.FocusOnHover = false;
+            btnPlay.Image = App.Localization.ImageResources.play;
+            btnPlay.ImageCheckedColor = System.Drawing.Color.SteelBlue;
+            btnPlay.ImageDisabledColor = System.Drawing.Color.Transparent;
+            btnPlay.ImageFocusedColor = System.Drawing.Color.SkyBlue;
+            btnPlay.ImageGlowColor = System.Drawing.Color.SteelBlue;
+            btnPlay.ImageGlowFactor = 2;
+            btnPlay.ImageHoverColor = System.Drawing.Color.LightSkyBlue;
+            btnPlay.ImageMirror = true;
+            btnPlay.ImagePressedColor = System.Drawing.Color.SteelBlue;
+            btnPlay.Name = "btnPlay";
+            btnPlay.Tag = "Play/Pause";
+            toolTipHelp.SetToolTip(btnPlay, resources.GetString("btnPlay.ToolTip"));
+            btnPlay.Click += new System.EventHandler(btnPlay_Click);
             // 
-            // removeButton
+            // btnFastForward
             // 
-            resources.ApplyResources(removeButton, "btnFastForward");
-            removeButton.BackColor = System.Drawing.Color.FromArgb(31, 31, 31);
-            removeButton.Checked = false;
-            removeButton.CheckedBorderColor = System.Drawing.Color.WhiteSmoke;
-            removeButton.CheckStyle = GlowButton.GlowButton.CheckedStyle.None;
-            removeButton.ContextMenuStrip = null;
-            removeButton.FocusedMask = false;
-            removeButton.FocusOnHover = false;
-            removeButton.Image = App.Localization.ImageResources.ff;
-            removeButton.ImageCheckedColor = System.Drawing.Color.SteelBlue;
-            removeButton.ImageDisabledColor = System.Drawing.Color.Transparent;
-            removeButton.ImageFocusedColor = System.Drawing.Color.SkyBlue;
-            removeButton.ImageGlowColor = System.Drawing.Color.SteelBlue;
-            removeButton.ImageGlowFactor = 2;
-            removeButton.ImageHoverColor = System.Drawing.Color.LightSkyBlue;
-            removeButton.ImageMirror = true;
-            removeButton.ImagePressedColor = System.Drawing.Color.SteelBlue;
-            removeButton.Name = "btnFastForward";
-            removeButton.Tag = "Fast Forward";
-            toolTipHelp.SetToolTip(removeButton, resources.GetString("btnFastForward.ToolTip"));
-            removeButton.Click += new System.EventHandler(btnFastForward_Click);
+            resources.ApplyResources(btnFastForward, "btnFastForward");
+            btnFastForward.BackColor = System.Drawing.Color.FromArgb(31, 31, 31);
+            btnFastForward.Checked = false;
+            btnFastForward.CheckedBorderColor = System.Drawing.Color.WhiteSmoke;
+            btnFastForward.CheckStyle = GlowButton.GlowButton.CheckedStyle.None;
+            btnFastForward.ContextMenuStrip = null;
+            btnFastForward.FocusedMask = false;
+            btnFastForward.FocusOnHover = false;
+            btnFastForward.Image = App.Localization.ImageResources.ff;
+            btnFastForward.ImageCheckedColor = System.Drawing.Color.SteelBlue;
+            btnFastForward.ImageDisabledColor = System.Drawing.Color.Transparent;
+            btnFastForward.ImageFocusedColor = System.Drawing.Color.SkyBlue;
+            btnFastForward.ImageGlowColor = System.Drawing.Color.SteelBlue;
+            btnFastForward.ImageGlowFactor = 2;
+            btnFastForward.ImageHoverColor = System.Drawing.Color.LightSkyBlue;
+            btnFastForward.ImageMirror = true;
+            btnFastForward.ImagePressedColor = System.Drawing.Color.SteelBlue;
+            btnFastForward.Name = "btnFastForward";
+            btnFastForward.Tag = "Fast Forward";
+            toolTipHelp.SetToolTip(btnFastForward, resources.GetString("btnFastForward.ToolTip"));
+            btnFastForward.Click += new System.EventHandler(btnFastForward_Click);
             // 
-            // clearButton
+            // btnRewind
             // 
-            resources.ApplyResources(clearButton, "btnRewind");
-            clearButton.BackColor = System.Drawing.Color.FromArgb(31, 31, 31);
-            clearButton.Checked = false;
-            clearButton.CheckedBorderColor = System.Drawing.Color.WhiteSmoke;
-            clearButton.CheckStyle = GlowButton.GlowButton.CheckedStyle.None;
-            clearButton.ContextMenuStrip = null;
-            clearButton.FocusedMask = false;
-            clearButton.FocusOnHover = false;
-            clearButton.Image = App.Localization.ImageResources.fr;
-            clearButton.ImageCheckedColor = System.Drawing.Color.SteelBlue;
-            clearButton.ImageDisabledColor = System.Drawing.Color.Transparent;
-            clearButton.ImageFocusedColor = System.Drawing.Color.SkyBlue;
-            clearButton.ImageGlowColor = System.Drawing.Color.SteelBlue;
-            clearButton.ImageGlowFactor = 2;
-            clearButton.ImageHoverColor = System.Drawing.Color.LightSkyBlue;
-            clearButton.ImageMirror = true;
-            clearButton.ImagePressedColor = System.Drawing.Color.SteelBlue;
-            clearButton.Name = "btnRewind";
-            clearButton.Tag = "Reverse";
-            toolTipHelp.SetToolTip(clearButton, resources.GetString("btnRewind.ToolTip"));
-            clearButton.Click += new System.EventHandler(btnRewind_Click);
+            resources.ApplyResources(btnRewind, "btnRewind");
+            btnRewind.BackColor = System.Drawing.Color.FromArgb(31, 31, 31);
+            btnRewind.Checked = false;
+            btnRewind.CheckedBorderColor = System.Drawing.Color.WhiteSmoke;
+            btnRewind.CheckStyle = GlowButton.GlowButton.CheckedStyle.None;
+            btnRewind.ContextMenuStrip = null;
+            btnRewind.FocusedMask = false;
+            btnRewind.FocusOnHover = false;
+            btnRewind.Image = App.Localization.ImageResources.fr;
+            btnRewind.ImageCheckedColor = System.Drawing.Color.SteelBlue;
+            btnRewind.ImageDisabledColor = System.Drawing.Color.Transparent;
+            btnRewind.ImageFocusedColor = System.Drawing.Color.SkyBlue;
+            btnRewind.ImageGlowColor = System.Drawing.Color.SteelBlue;
+            btnRewind.ImageGlowFactor = 2;
+            btnRewind.ImageHoverColor = System.Drawing.Color.LightSkyBlue;
+            btnRewind.ImageMirror = true;
+            btnRewind.ImagePressedColor = System.Drawing.Color.SteelBlue;
+            btnRewind.Name = "btnRewind";
+            btnRewind.Tag = "Reverse";
+            toolTipHelp.SetToolTip(btnRewind, resources.GetString("btnRewind.ToolTip"));
+            btnRewind.Click += new System.EventHandler(btnRewind_Click);
             // 
             // timer1
             // 
@@ -332,99 +332,99 @@ namespace VideoConverterExpert {
             // 
             resources.ApplyResources(mediaPanel, "panel1");
             mediaPanel.BackColor = System.Drawing.Color.Black;
-            mediaPanel.Controls.Add(seekSlider);
-            mediaPanel.Controls.Add(playButton);
-            mediaPanel.Controls.Add(pauseButton);
-            mediaPanel.Controls.Add(addButton);
-            mediaPanel.Controls.Add(removeButton);
-            mediaPanel.Controls.Add(clearButton);
-            mediaPanel.Controls.Add(volumeSlider);
+            mediaPanel.Controls.Add(msVolume);
+            mediaPanel.Controls.Add(btnMute);
+            mediaPanel.Controls.Add(btnStop);
+            mediaPanel.Controls.Add(btnPlay);
+            mediaPanel.Controls.Add(btnFastForward);
+            mediaPanel.Controls.Add(btnRewind);
+            mediaPanel.Controls.Add(msPosition);
             mediaPanel.Controls.Add(durationLabel);
             mediaPanel.Name = "panel1";
             // 
-            // seekSlider
+            // msVolume
             // 
-            seekSlider.Animated = false;
-            seekSlider.AnimationSize = 0.2F;
-            seekSlider.AnimationSpeed = MediaSlider.MediaSlider.AnimateSpeed.Normal;
-            resources.ApplyResources(seekSlider, "msVolume");
-            seekSlider.BackColor = System.Drawing.Color.FromArgb(31, 31, 31);
-            seekSlider.BackGroundImage = null;
-            seekSlider.ButtonAccentColor = System.Drawing.Color.FromArgb(128, 32, 32, 32);
-            seekSlider.ButtonBorderColor = System.Drawing.Color.FromArgb(64, 64, 64);
-            seekSlider.ButtonColor = System.Drawing.Color.Black;
-            seekSlider.ButtonCornerRadius = 4U;
-            seekSlider.ButtonSize = new System.Drawing.Size(12, 12);
-            seekSlider.ButtonStyle = MediaSlider.MediaSlider.ButtonType.Round;
-            seekSlider.ContextMenuStrip = null;
-            seekSlider.IsForRangeSelect = false;
-            seekSlider.IsForShowMeter = false;
-            seekSlider.IsForShowSegment = false;
-            seekSlider.LargeChange = 2;
-            seekSlider.Maximum = 255;
-            seekSlider.Minimum = 0;
-            seekSlider.Name = "msVolume";
-            seekSlider.Orientation = System.Windows.Forms.Orientation.Horizontal;
-            seekSlider.RangeEndPixels = 1;
-            seekSlider.RangeStartPixels = 0;
-            seekSlider.ShowButtonOnHover = false;
-            seekSlider.SliderFlyOut = MediaSlider.MediaSlider.FlyOutStyle.None;
-            seekSlider.SmallChange = 1;
-            seekSlider.SmoothScrolling = true;
-            seekSlider.TickColor = System.Drawing.Color.DarkGray;
-            seekSlider.TickStyle = System.Windows.Forms.TickStyle.None;
-            seekSlider.TickType = MediaSlider.MediaSlider.TickMode.Standard;
-            seekSlider.TrackBorderColor = System.Drawing.Color.FromArgb(160, 255, 255, 255);
-            seekSlider.TrackDepth = 4;
-            seekSlider.TrackFillColor = System.Drawing.Color.Transparent;
-            seekSlider.TrackProgressColor = System.Drawing.Color.LightSkyBlue;
-            seekSlider.TrackShadow = true;
-            seekSlider.TrackShadowColor = System.Drawing.Color.DarkGray;
-            seekSlider.TrackStyle = MediaSlider.MediaSlider.TrackType.Progress;
-            seekSlider.Value = 127;
-            seekSlider.ValueChanged += new System.EventHandler(msVolume_ValueChanged);
+            msVolume.Animated = false;
+            msVolume.AnimationSize = 0.2F;
+            msVolume.AnimationSpeed = MediaSlider.MediaSlider.AnimateSpeed.Normal;
+            resources.ApplyResources(msVolume, "msVolume");
+            msVolume.BackColor = System.Drawing.Color.FromArgb(31, 31, 31);
+            msVolume.BackGroundImage = null;
+            msVolume.ButtonAccentColor = System.Drawing.Color.FromArgb(128, 32, 32, 32);
+            msVolume.ButtonBorderColor = System.Drawing.Color.FromArgb(64, 64, 64);
+            msVolume.ButtonColor = System.Drawing.Color.Black;
+            msVolume.ButtonCornerRadius = 4U;
+            msVolume.ButtonSize = new System.Drawing.Size(12, 12);
+            msVolume.ButtonStyle = MediaSlider.MediaSlider.ButtonType.Round;
+            msVolume.ContextMenuStrip = null;
+            msVolume.IsForRangeSelect = false;
+            msVolume.IsForShowMeter = false;
+            msVolume.IsForShowSegment = false;
+            msVolume.LargeChange = 2;
+            msVolume.Maximum = 255;
+            msVolume.Minimum = 0;
+            msVolume.Name = "msVolume";
+            msVolume.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            msVolume.RangeEndPixels = 1;
+            msVolume.RangeStartPixels = 0;
+            msVolume.ShowButtonOnHover = false;
+            msVolume.SliderFlyOut = MediaSlider.MediaSlider.FlyOutStyle.None;
+            msVolume.SmallChange = 1;
+            msVolume.SmoothScrolling = true;
+            msVolume.TickColor = System.Drawing.Color.DarkGray;
+            msVolume.TickStyle = System.Windows.Forms.TickStyle.None;
+            msVolume.TickType = MediaSlider.MediaSlider.TickMode.Standard;
+            msVolume.TrackBorderColor = System.Drawing.Color.FromArgb(160, 255, 255, 255);
+            msVolume.TrackDepth = 4;
+            msVolume.TrackFillColor = System.Drawing.Color.Transparent;
+            msVolume.TrackProgressColor = System.Drawing.Color.LightSkyBlue;
+            msVolume.TrackShadow = true;
+            msVolume.TrackShadowColor = System.Drawing.Color.DarkGray;
+            msVolume.TrackStyle = MediaSlider.MediaSlider.TrackType.Progress;
+            msVolume.Value = 127;
+            msVolume.ValueChanged += new System.EventHandler(msVolume_ValueChanged);
             // 
-            // volumeSlider
+            // msPosition
             // 
-            volumeSlider.Animated = false;
-            volumeSlider.AnimationSize = 0.2F;
-            volumeSlider.AnimationSpeed = MediaSlider.MediaSlider.AnimateSpeed.Normal;
-            resources.ApplyResources(volumeSlider, "msPosition");
-            volumeSlider.BackColor = System.Drawing.Color.Transparent;
-            volumeSlider.BackGroundImage = null;
-            volumeSlider.ButtonAccentColor = System.Drawing.Color.LightSkyBlue;
-            volumeSlider.ButtonBorderColor = System.Drawing.Color.SteelBlue;
-            volumeSlider.ButtonColor = System.Drawing.Color.FromArgb(61, 131, 235);
-            volumeSlider.ButtonCornerRadius = 6U;
-            volumeSlider.ButtonSize = new System.Drawing.Size(14, 8);
-            volumeSlider.ButtonStyle = MediaSlider.MediaSlider.ButtonType.RoundedRectInline;
-            volumeSlider.ContextMenuStrip = null;
-            volumeSlider.IsForRangeSelect = false;
-            volumeSlider.IsForShowMeter = false;
-            volumeSlider.IsForShowSegment = false;
-            volumeSlider.LargeChange = 2;
-            volumeSlider.Maximum = 10;
-            volumeSlider.Minimum = 0;
-            volumeSlider.Name = "msPosition";
-            volumeSlider.Orientation = System.Windows.Forms.Orientation.Horizontal;
-            volumeSlider.RangeEndPixels = 1;
-            volumeSlider.RangeStartPixels = 0;
-            volumeSlider.ShowButtonOnHover = false;
-            volumeSlider.SliderFlyOut = MediaSlider.MediaSlider.FlyOutStyle.None;
-            volumeSlider.SmallChange = 1;
-            volumeSlider.SmoothScrolling = true;
-            volumeSlider.TickColor = System.Drawing.Color.DarkGray;
-            volumeSlider.TickStyle = System.Windows.Forms.TickStyle.None;
-            volumeSlider.TickType = MediaSlider.MediaSlider.TickMode.Standard;
-            volumeSlider.TrackBorderColor = System.Drawing.Color.FromArgb(160, 255, 255, 255);
-            volumeSlider.TrackDepth = 4;
-            volumeSlider.TrackFillColor = System.Drawing.Color.Transparent;
-            volumeSlider.TrackProgressColor = System.Drawing.Color.LightSkyBlue;
-            volumeSlider.TrackShadow = true;
-            volumeSlider.TrackShadowColor = System.Drawing.Color.DarkGray;
-            volumeSlider.TrackStyle = MediaSlider.MediaSlider.TrackType.Progress;
-            volumeSlider.Value = 0;
-            volumeSlider.Scroll += new System.EventHandler(msPosition_Scroll);
+            msPosition.Animated = false;
+            msPosition.AnimationSize = 0.2F;
+            msPosition.AnimationSpeed = MediaSlider.MediaSlider.AnimateSpeed.Normal;
+            resources.ApplyResources(msPosition, "msPosition");
+            msPosition.BackColor = System.Drawing.Color.Transparent;
+            msPosition.BackGroundImage = null;
+            msPosition.ButtonAccentColor = System.Drawing.Color.LightSkyBlue;
+            msPosition.ButtonBorderColor = System.Drawing.Color.SteelBlue;
+            msPosition.ButtonColor = System.Drawing.Color.FromArgb(61, 131, 235);
+            msPosition.ButtonCornerRadius = 6U;
+            msPosition.ButtonSize = new System.Drawing.Size(14, 8);
+            msPosition.ButtonStyle = MediaSlider.MediaSlider.ButtonType.RoundedRectInline;
+            msPosition.ContextMenuStrip = null;
+            msPosition.IsForRangeSelect = false;
+            msPosition.IsForShowMeter = false;
+            msPosition.IsForShowSegment = false;
+            msPosition.LargeChange = 2;
+            msPosition.Maximum = 10;
+            msPosition.Minimum = 0;
+            msPosition.Name = "msPosition";
+            msPosition.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            msPosition.RangeEndPixels = 1;
+            msPosition.RangeStartPixels = 0;
+            msPosition.ShowButtonOnHover = false;
+            msPosition.SliderFlyOut = MediaSlider.MediaSlider.FlyOutStyle.None;
+            msPosition.SmallChange = 1;
+            msPosition.SmoothScrolling = true;
+            msPosition.TickColor = System.Drawing.Color.DarkGray;
+            msPosition.TickStyle = System.Windows.Forms.TickStyle.None;
+            msPosition.TickType = MediaSlider.MediaSlider.TickMode.Standard;
+            msPosition.TrackBorderColor = System.Drawing.Color.FromArgb(160, 255, 255, 255);
+            msPosition.TrackDepth = 4;
+            msPosition.TrackFillColor = System.Drawing.Color.Transparent;
+            msPosition.TrackProgressColor = System.Drawing.Color.LightSkyBlue;
+            msPosition.TrackShadow = true;
+            msPosition.TrackShadowColor = System.Drawing.Color.DarkGray;
+            msPosition.TrackStyle = MediaSlider.MediaSlider.TrackType.Progress;
+            msPosition.Value = 0;
+            msPosition.Scroll += new System.EventHandler(msPosition_Scroll);
             // 
             // durationLabel
             // 
@@ -436,7 +436,7 @@ namespace VideoConverterExpert {
             // 
             // mainStatusBar
             // 
-            mainStatusBar.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { statusMessageLabel, statusDurationLabel, statusInfoLabel, conversionStatusLabel });
+            mainStatusBar.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { statusMessageLabel, slblTotalVideos, slblTotalDuration, lblElapsedTime });
             resources.ApplyResources(mainStatusBar, "statusStrip1");
             mainStatusBar.Name = "statusStrip1";
             // 
@@ -446,27 +446,27 @@ namespace VideoConverterExpert {
             resources.ApplyResources(statusMessageLabel, "toolStripStatusLabel1");
             statusMessageLabel.Spring = true;
             // 
-            // statusDurationLabel
+            // slblTotalVideos
             // 
-            statusDurationLabel.ForeColor = System.Drawing.Color.DimGray;
-            statusDurationLabel.Name = "slblTotalVideos";
-            resources.ApplyResources(statusDurationLabel, "slblTotalVideos");
+            slblTotalVideos.ForeColor = System.Drawing.Color.DimGray;
+            slblTotalVideos.Name = "slblTotalVideos";
+            resources.ApplyResources(slblTotalVideos, "slblTotalVideos");
             // 
-            // statusInfoLabel
+            // slblTotalDuration
             // 
-            statusInfoLabel.ForeColor = System.Drawing.Color.DimGray;
-            statusInfoLabel.Name = "slblTotalDuration";
-            resources.ApplyResources(statusInfoLabel, "slblTotalDuration");
+            slblTotalDuration.ForeColor = System.Drawing.Color.DimGray;
+            slblTotalDuration.Name = "slblTotalDuration";
+            resources.ApplyResources(slblTotalDuration, "slblTotalDuration");
             // 
-            // conversionStatusLabel
+            // lblElapsedTime
             // 
-            conversionStatusLabel.Name = "lblElapsedTime";
-            resources.ApplyResources(conversionStatusLabel, "lblElapsedTime");
+            lblElapsedTime.Name = "lblElapsedTime";
+            resources.ApplyResources(lblElapsedTime, "lblElapsedTime");
             // 
             // mainToolStrip
             // 
             resources.ApplyResources(mainToolStrip, "tsCut");
-            mainToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { tsbAdd, tsbAddFolder, tsbStart, toolbarSeparator, tsbMoveUp, tsbMoveDown, tsbPause, tsbStop, playMenuSeparator, tsbClear });
+            mainToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { tsbAdd, tsbAddFolder, tsbRemove, toolbarSeparator, tsbMoveUp, tsbMoveDown, tsbCutPlayPreview, tsbStopPreview, toolStripSeparator1, tsbConvertVideos });
             mainToolStrip.Name = "tsCut";
             // 
             // tsbAdd
@@ -485,12 +485,12 @@ namespace VideoConverterExpert {
             tsbAddFolder.ButtonClick += new System.EventHandler(BrowseFolderClick);
             tsbAddFolder.DropDownItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(RecentFolderMenuClick);
             // 
-            // tsbStart
+            // tsbRemove
             // 
-            resources.ApplyResources(tsbStart, "tsbRemove");
-            tsbStart.Image = App.Localization.ImageResources.delete1;
-            tsbStart.Name = "tsbRemove";
-            tsbStart.Click += new System.EventHandler(tsbRemove_Click);
+            resources.ApplyResources(tsbRemove, "tsbRemove");
+            tsbRemove.Image = App.Localization.ImageResources.delete1;
+            tsbRemove.Name = "tsbRemove";
+            tsbRemove.Click += new System.EventHandler(tsbRemove_Click);
             // 
             // toolbarSeparator
             // 
@@ -511,257 +511,257 @@ namespace VideoConverterExpert {
             tsbMoveDown.Name = "tsbMoveDown";
             tsbMoveDown.Click += new System.EventHandler(moveDownToolStripMenuItem_Click);
             // 
-            // tsbPause
+            // tsbCutPlayPreview
             // 
-            resources.ApplyResources(tsbPause, "tsbCutPlayPreview");
-            tsbPause.Image = App.Localization.ImageResources.media_play;
-            tsbPause.Name = "tsbCutPlayPreview";
-            tsbPause.Click += new System.EventHandler(btnPlay_Click);
+            resources.ApplyResources(tsbCutPlayPreview, "tsbCutPlayPreview");
+            tsbCutPlayPreview.Image = App.Localization.ImageResources.media_play;
+            tsbCutPlayPreview.Name = "tsbCutPlayPreview";
+            tsbCutPlayPreview.Click += new System.EventHandler(btnPlay_Click);
             // 
-            // tsbStop
+            // tsbStopPreview
             // 
-            resources.ApplyResources(tsbStop, "tsbStopPreview");
-            tsbStop.Image = App.Localization.ImageResources.media_stop;
-            tsbStop.Name = "tsbStopPreview";
-            tsbStop.Click += new System.EventHandler(btnStop_Click);
+            resources.ApplyResources(tsbStopPreview, "tsbStopPreview");
+            tsbStopPreview.Image = App.Localization.ImageResources.media_stop;
+            tsbStopPreview.Name = "tsbStopPreview";
+            tsbStopPreview.Click += new System.EventHandler(btnStop_Click);
             // 
-            // playMenuSeparator
+            // toolStripSeparator1
             // 
-            playMenuSeparator.Name = "toolStripSeparator1";
-            resources.ApplyResources(playMenuSeparator, "toolStripSeparator1");
+            toolStripSeparator1.Name = "toolStripSeparator1";
+            resources.ApplyResources(toolStripSeparator1, "toolStripSeparator1");
             // 
-            // tsbClear
+            // tsbConvertVideos
             // 
-            resources.ApplyResources(tsbClear, "tsbConvertVideos");
-            tsbClear.ForeColor = System.Drawing.Color.DarkBlue;
-            tsbClear.Image = App.Localization.ImageResources.video_converter_expert_24;
-            tsbClear.Name = "tsbConvertVideos";
-            tsbClear.Click += new System.EventHandler(tsbConvertVideos_Click);
+            resources.ApplyResources(tsbConvertVideos, "tsbConvertVideos");
+            tsbConvertVideos.ForeColor = System.Drawing.Color.DarkBlue;
+            tsbConvertVideos.Image = App.Localization.ImageResources.video_converter_expert_24;
+            tsbConvertVideos.Name = "tsbConvertVideos";
+            tsbConvertVideos.Click += new System.EventHandler(tsbConvertVideos_Click);
             // 
             // mainMenuStrip
             // 
-            mainMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { fileMenuItem, splitMenuItem, scaleMenuItem, logMenuItem, audioMenuItem, formatMenuItem, viewLogMenuItem, checkUpdateMenuItem, convertMenuItem });
+            mainMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { fileMenuItem, editToolStripMenuItem, optionsToolStripMenuItem1, toolsToolStripMenuItem, languageToolStripMenuItem, downloadFreeApplicationsToolStripMenuItem, buyToolStripMenuItem, pleaseShareToolStripMenuItem, helpToolStripMenuItem });
             resources.ApplyResources(mainMenuStrip, "menuStrip1");
             mainMenuStrip.Name = "menuStrip1";
             // 
             // fileMenuItem
             // 
-            fileMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { profileSaveMenuItem, profileLoadMenuItem, helpLinkMenuItem, settingsMenuItem, settingsSaveMenuItem, profileMenuItem, saveOutputDialog, settingsSeparator, editMenuItem });
+            fileMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { addFileToolStripMenuItem, addFolderToolStripMenuItem, importVideosFromTextFileToolStripMenuItem, importVideosFromCSVFIleToolStripMenuItem, importVideosFromExcelFileToolStripMenuItem, enterListOfVideosToJoinToolStripMenuItem, saveCurrentSelectionToolStripMenuItem, toolStripMenuItem1, exitToolStripMenuItem });
             fileMenuItem.Name = "fileToolStripMenuItem";
             resources.ApplyResources(fileMenuItem, "fileToolStripMenuItem");
             // 
-            // profileSaveMenuItem
+            // addFileToolStripMenuItem
             // 
-            profileSaveMenuItem.Image = App.Localization.ImageResources.@add;
-            profileSaveMenuItem.Name = "addFileToolStripMenuItem";
-            resources.ApplyResources(profileSaveMenuItem, "addFileToolStripMenuItem");
-            profileSaveMenuItem.Click += new System.EventHandler(tsbAdd_ButtonClick);
+            addFileToolStripMenuItem.Image = App.Localization.ImageResources.@add;
+            addFileToolStripMenuItem.Name = "addFileToolStripMenuItem";
+            resources.ApplyResources(addFileToolStripMenuItem, "addFileToolStripMenuItem");
+            addFileToolStripMenuItem.Click += new System.EventHandler(tsbAdd_ButtonClick);
             // 
-            // profileLoadMenuItem
+            // addFolderToolStripMenuItem
             // 
-            profileLoadMenuItem.Image = App.Localization.ImageResources.folder_add;
-            profileLoadMenuItem.Name = "addFolderToolStripMenuItem";
-            resources.ApplyResources(profileLoadMenuItem, "addFolderToolStripMenuItem");
-            profileLoadMenuItem.Click += new System.EventHandler(BrowseFolderClick);
+            addFolderToolStripMenuItem.Image = App.Localization.ImageResources.folder_add;
+            addFolderToolStripMenuItem.Name = "addFolderToolStripMenuItem";
+            resources.ApplyResources(addFolderToolStripMenuItem, "addFolderToolStripMenuItem");
+            addFolderToolStripMenuItem.Click += new System.EventHandler(BrowseFolderClick);
             // 
-            // helpLinkMenuItem
+            // importVideosFromTextFileToolStripMenuItem
             // 
-            helpLinkMenuItem.Image = App.Localization.ImageResources.import1;
-            helpLinkMenuItem.Name = "importVideosFromTextFileToolStripMenuItem";
-            resources.ApplyResources(helpLinkMenuItem, "importVideosFromTextFileToolStripMenuItem");
-            helpLinkMenuItem.Click += new System.EventHandler(importVideosFromTextFileToolStripMenuItem_Click);
+            importVideosFromTextFileToolStripMenuItem.Image = App.Localization.ImageResources.import1;
+            importVideosFromTextFileToolStripMenuItem.Name = "importVideosFromTextFileToolStripMenuItem";
+            resources.ApplyResources(importVideosFromTextFileToolStripMenuItem, "importVideosFromTextFileToolStripMenuItem");
+            importVideosFromTextFileToolStripMenuItem.Click += new System.EventHandler(importVideosFromTextFileToolStripMenuItem_Click);
             // 
-            // settingsMenuItem
+            // importVideosFromCSVFIleToolStripMenuItem
             // 
-            settingsMenuItem.Image = App.Localization.ImageResources.import1;
-            settingsMenuItem.Name = "importVideosFromCSVFIleToolStripMenuItem";
-            resources.ApplyResources(settingsMenuItem, "importVideosFromCSVFIleToolStripMenuItem");
-            settingsMenuItem.Click += new System.EventHandler(importVideosFromCSVFIleToolStripMenuItem_Click);
+            importVideosFromCSVFIleToolStripMenuItem.Image = App.Localization.ImageResources.import1;
+            importVideosFromCSVFIleToolStripMenuItem.Name = "importVideosFromCSVFIleToolStripMenuItem";
+            resources.ApplyResources(importVideosFromCSVFIleToolStripMenuItem, "importVideosFromCSVFIleToolStripMenuItem");
+            importVideosFromCSVFIleToolStripMenuItem.Click += new System.EventHandler(importVideosFromCSVFIleToolStripMenuItem_Click);
             // 
-            // settingsSaveMenuItem
+            // importVideosFromExcelFileToolStripMenuItem
             // 
-            settingsSaveMenuItem.Image = App.Localization.ImageResources.import1;
-            settingsSaveMenuItem.Name = "importVideosFromExcelFileToolStripMenuItem";
-            resources.ApplyResources(settingsSaveMenuItem, "importVideosFromExcelFileToolStripMenuItem");
-            settingsSaveMenuItem.Click += new System.EventHandler(importVideosFromExcelFileToolStripMenuItem_Click);
+            importVideosFromExcelFileToolStripMenuItem.Image = App.Localization.ImageResources.import1;
+            importVideosFromExcelFileToolStripMenuItem.Name = "importVideosFromExcelFileToolStripMenuItem";
+            resources.ApplyResources(importVideosFromExcelFileToolStripMenuItem, "importVideosFromExcelFileToolStripMenuItem");
+            importVideosFromExcelFileToolStripMenuItem.Click += new System.EventHandler(importVideosFromExcelFileToolStripMenuItem_Click);
             // 
-            // profileMenuItem
+            // enterListOfVideosToJoinToolStripMenuItem
             // 
-            profileMenuItem.Name = "enterListOfVideosToJoinToolStripMenuItem";
-            resources.ApplyResources(profileMenuItem, "enterListOfVideosToJoinToolStripMenuItem");
-            profileMenuItem.Click += new System.EventHandler(enterListOfVideosToJoinToolStripMenuItem_Click);
+            enterListOfVideosToJoinToolStripMenuItem.Name = "enterListOfVideosToJoinToolStripMenuItem";
+            resources.ApplyResources(enterListOfVideosToJoinToolStripMenuItem, "enterListOfVideosToJoinToolStripMenuItem");
+            enterListOfVideosToJoinToolStripMenuItem.Click += new System.EventHandler(enterListOfVideosToJoinToolStripMenuItem_Click);
             // 
-            // saveOutputDialog
+            // saveCurrentSelectionToolStripMenuItem
             // 
-            saveOutputDialog.Image = App.Localization.ImageResources.disk_blue;
-            saveOutputDialog.Name = "saveCurrentSelectionToolStripMenuItem";
-            resources.ApplyResources(saveOutputDialog, "saveCurrentSelectionToolStripMenuItem");
-            saveOutputDialog.Click += new System.EventHandler(saveCurrentSelectionToolStripMenuItem_Click);
+            saveCurrentSelectionToolStripMenuItem.Image = App.Localization.ImageResources.disk_blue;
+            saveCurrentSelectionToolStripMenuItem.Name = "saveCurrentSelectionToolStripMenuItem";
+            resources.ApplyResources(saveCurrentSelectionToolStripMenuItem, "saveCurrentSelectionToolStripMenuItem");
+            saveCurrentSelectionToolStripMenuItem.Click += new System.EventHandler(saveCurrentSelectionToolStripMenuItem_Click);
             // 
-            // settingsSeparator
+            // toolStripMenuItem1
             // 
-            settingsSeparator.Name = "toolStripMenuItem1";
-            resources.ApplyResources(settingsSeparator, "toolStripMenuItem1");
+            toolStripMenuItem1.Name = "toolStripMenuItem1";
+            resources.ApplyResources(toolStripMenuItem1, "toolStripMenuItem1");
             // 
-            // editMenuItem
+            // exitToolStripMenuItem
             // 
-            editMenuItem.Image = App.Localization.ImageResources.exit;
-            editMenuItem.Name = "exitToolStripMenuItem";
-            resources.ApplyResources(editMenuItem, "exitToolStripMenuItem");
-            editMenuItem.Click += new System.EventHandler(exitToolStripMenuItem_Click);
+            exitToolStripMenuItem.Image = App.Localization.ImageResources.exit;
+            exitToolStripMenuItem.Name = "exitToolStripMenuItem";
+            resources.ApplyResources(exitToolStripMenuItem, "exitToolStripMenuItem");
+            exitToolStripMenuItem.Click += new System.EventHandler(exitToolStripMenuItem_Click);
             // 
-            // splitMenuItem
+            // editToolStripMenuItem
             // 
-            splitMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { trimMenuItem, cropMenuItem, rotateMenuItem, flipMenuItem, finishSeparator, shutdownMenuItem, sleepMenuItem, hibernateMenuItem });
-            splitMenuItem.Name = "editToolStripMenuItem";
-            resources.ApplyResources(splitMenuItem, "editToolStripMenuItem");
+            editToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { removeToolStripMenuItem, clearToolStripMenuItem, moveUpToolStripMenuItem, moveDownToolStripMenuItem, toolStripSeparator2, selectAllToolStripMenuItem, unselectAllToolStripMenuItem, invertSelectionToolStripMenuItem });
+            editToolStripMenuItem.Name = "editToolStripMenuItem";
+            resources.ApplyResources(editToolStripMenuItem, "editToolStripMenuItem");
             // 
-            // trimMenuItem
+            // removeToolStripMenuItem
             // 
-            trimMenuItem.Image = App.Localization.ImageResources.delete;
-            trimMenuItem.Name = "removeToolStripMenuItem";
-            resources.ApplyResources(trimMenuItem, "removeToolStripMenuItem");
-            trimMenuItem.Click += new System.EventHandler(tsbRemove_Click);
+            removeToolStripMenuItem.Image = App.Localization.ImageResources.delete;
+            removeToolStripMenuItem.Name = "removeToolStripMenuItem";
+            resources.ApplyResources(removeToolStripMenuItem, "removeToolStripMenuItem");
+            removeToolStripMenuItem.Click += new System.EventHandler(tsbRemove_Click);
             // 
-            // cropMenuItem
+            // clearToolStripMenuItem
             // 
-            cropMenuItem.Image = App.Localization.ImageResources.brush2;
-            cropMenuItem.Name = "clearToolStripMenuItem";
-            resources.ApplyResources(cropMenuItem, "clearToolStripMenuItem");
-            cropMenuItem.Click += new System.EventHandler(clearToolStripMenuItem_Click);
+            clearToolStripMenuItem.Image = App.Localization.ImageResources.brush2;
+            clearToolStripMenuItem.Name = "clearToolStripMenuItem";
+            resources.ApplyResources(clearToolStripMenuItem, "clearToolStripMenuItem");
+            clearToolStripMenuItem.Click += new System.EventHandler(clearToolStripMenuItem_Click);
             // 
-            // rotateMenuItem
+            // moveUpToolStripMenuItem
             // 
-            rotateMenuItem.Image = App.Localization.ImageResources.arrow_up_green;
-            rotateMenuItem.Name = "moveUpToolStripMenuItem";
-            resources.ApplyResources(rotateMenuItem, "moveUpToolStripMenuItem");
-            rotateMenuItem.Click += new System.EventHandler(MoveSelectedRowsUp);
+            moveUpToolStripMenuItem.Image = App.Localization.ImageResources.arrow_up_green;
+            moveUpToolStripMenuItem.Name = "moveUpToolStripMenuItem";
+            resources.ApplyResources(moveUpToolStripMenuItem, "moveUpToolStripMenuItem");
+            moveUpToolStripMenuItem.Click += new System.EventHandler(MoveSelectedRowsUp);
             // 
-            // flipMenuItem
+            // moveDownToolStripMenuItem
             // 
-            flipMenuItem.Image = App.Localization.ImageResources.arrow_down_green;
-            flipMenuItem.Name = "moveDownToolStripMenuItem";
-            resources.ApplyResources(flipMenuItem, "moveDownToolStripMenuItem");
-            flipMenuItem.Click += new System.EventHandler(moveDownToolStripMenuItem_Click);
+            moveDownToolStripMenuItem.Image = App.Localization.ImageResources.arrow_down_green;
+            moveDownToolStripMenuItem.Name = "moveDownToolStripMenuItem";
+            resources.ApplyResources(moveDownToolStripMenuItem, "moveDownToolStripMenuItem");
+            moveDownToolStripMenuItem.Click += new System.EventHandler(moveDownToolStripMenuItem_Click);
             // 
-            // finishSeparator
+            // toolStripSeparator2
             // 
-            finishSeparator.Name = "toolStripSeparator2";
-            resources.ApplyResources(finishSeparator, "toolStripSeparator2");
+            toolStripSeparator2.Name = "toolStripSeparator2";
+            resources.ApplyResources(toolStripSeparator2, "toolStripSeparator2");
             // 
-            // shutdownMenuItem
+            // selectAllToolStripMenuItem
             // 
-            shutdownMenuItem.Name = "selectAllToolStripMenuItem";
-            resources.ApplyResources(shutdownMenuItem, "selectAllToolStripMenuItem");
-            shutdownMenuItem.Click += new System.EventHandler(selectAllToolStripMenuItem_Click);
+            selectAllToolStripMenuItem.Name = "selectAllToolStripMenuItem";
+            resources.ApplyResources(selectAllToolStripMenuItem, "selectAllToolStripMenuItem");
+            selectAllToolStripMenuItem.Click += new System.EventHandler(selectAllToolStripMenuItem_Click);
             // 
-            // sleepMenuItem
+            // unselectAllToolStripMenuItem
             // 
-            sleepMenuItem.Name = "unselectAllToolStripMenuItem";
-            resources.ApplyResources(sleepMenuItem, "unselectAllToolStripMenuItem");
-            sleepMenuItem.Click += new System.EventHandler(unselectAllToolStripMenuItem_Click);
+            unselectAllToolStripMenuItem.Name = "unselectAllToolStripMenuItem";
+            resources.ApplyResources(unselectAllToolStripMenuItem, "unselectAllToolStripMenuItem");
+            unselectAllToolStripMenuItem.Click += new System.EventHandler(unselectAllToolStripMenuItem_Click);
             // 
-            // hibernateMenuItem
+            // invertSelectionToolStripMenuItem
             // 
-            hibernateMenuItem.Name = "invertSelectionToolStripMenuItem";
-            resources.ApplyResources(hibernateMenuItem, "invertSelectionToolStripMenuItem");
-            hibernateMenuItem.Click += new System.EventHandler(invertSelectionToolStripMenuItem_Click);
+            invertSelectionToolStripMenuItem.Name = "invertSelectionToolStripMenuItem";
+            resources.ApplyResources(invertSelectionToolStripMenuItem, "invertSelectionToolStripMenuItem");
+            invertSelectionToolStripMenuItem.Click += new System.EventHandler(invertSelectionToolStripMenuItem_Click);
             // 
-            // scaleMenuItem
+            // optionsToolStripMenuItem1
             // 
-            scaleMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { watermarkMenuItem, actualSizeMenuItem, whenFinishedToolStripMenuItem, viewSeparator, filterMenuItem, editSeparator, undoMenuItem, redoMenuItem, historySeparator, zoomInMenuItem, zoomOutMenuItem, fitMenuItem, minimizeMenuItem, closeWindowMenuItem });
-            scaleMenuItem.Name = "optionsToolStripMenuItem1";
-            resources.ApplyResources(scaleMenuItem, "optionsToolStripMenuItem1");
+            optionsToolStripMenuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { optionsToolStripMenuItem, defaultOutputFormatToolStripMenuItem, whenFinishedToolStripMenuItem, toolStripMenuItem3, setOutputFileToolStripMenuItem, toolStripMenuItem6, useFFMPEG64bitToolStripMenuItem, useFFMPEG32bitToolStripMenuItem, toolStripSeparator3, copyEXIFInformationFromSourceVideoToolStripMenuItem, keepCreationDateFromSourceVideoToolStripMenuItem, keepLastModificationDateFromSourceVideoToolStripMenuItem, showConversionResultWindowToolStripMenuItem, showTestConvertOptionsToolStripMenuItem });
+            optionsToolStripMenuItem1.Name = "optionsToolStripMenuItem1";
+            resources.ApplyResources(optionsToolStripMenuItem1, "optionsToolStripMenuItem1");
             // 
-            // watermarkMenuItem
+            // optionsToolStripMenuItem
             // 
-            watermarkMenuItem.Image = App.Localization.ImageResources.preferences;
-            watermarkMenuItem.Name = "optionsToolStripMenuItem";
-            resources.ApplyResources(watermarkMenuItem, "optionsToolStripMenuItem");
-            watermarkMenuItem.Click += new System.EventHandler(optionsToolStripMenuItem_Click);
+            optionsToolStripMenuItem.Image = App.Localization.ImageResources.preferences;
+            optionsToolStripMenuItem.Name = "optionsToolStripMenuItem";
+            resources.ApplyResources(optionsToolStripMenuItem, "optionsToolStripMenuItem");
+            optionsToolStripMenuItem.Click += new System.EventHandler(optionsToolStripMenuItem_Click);
             // 
-            // actualSizeMenuItem
+            // defaultOutputFormatToolStripMenuItem
             // 
-            actualSizeMenuItem.Name = "defaultOutputFormatToolStripMenuItem";
-            resources.ApplyResources(actualSizeMenuItem, "defaultOutputFormatToolStripMenuItem");
-            actualSizeMenuItem.Click += new System.EventHandler(defaultOutputFormatToolStripMenuItem_Click);
+            defaultOutputFormatToolStripMenuItem.Name = "defaultOutputFormatToolStripMenuItem";
+            resources.ApplyResources(defaultOutputFormatToolStripMenuItem, "defaultOutputFormatToolStripMenuItem");
+            defaultOutputFormatToolStripMenuItem.Click += new System.EventHandler(defaultOutputFormatToolStripMenuItem_Click);
             // 
             // whenFinishedToolStripMenuItem
             // 
             whenFinishedToolStripMenuItem.Name = "whenFinishedToolStripMenuItem";
             resources.ApplyResources(whenFinishedToolStripMenuItem, "whenFinishedToolStripMenuItem");
             // 
-            // viewSeparator
+            // toolStripMenuItem3
             // 
-            viewSeparator.Name = "toolStripMenuItem3";
-            resources.ApplyResources(viewSeparator, "toolStripMenuItem3");
+            toolStripMenuItem3.Name = "toolStripMenuItem3";
+            resources.ApplyResources(toolStripMenuItem3, "toolStripMenuItem3");
             // 
-            // filterMenuItem
+            // setOutputFileToolStripMenuItem
             // 
-            filterMenuItem.Name = "setOutputFileToolStripMenuItem";
-            resources.ApplyResources(filterMenuItem, "setOutputFileToolStripMenuItem");
-            filterMenuItem.Click += new System.EventHandler(setOutputFileToolStripMenuItem_Click);
+            setOutputFileToolStripMenuItem.Name = "setOutputFileToolStripMenuItem";
+            resources.ApplyResources(setOutputFileToolStripMenuItem, "setOutputFileToolStripMenuItem");
+            setOutputFileToolStripMenuItem.Click += new System.EventHandler(setOutputFileToolStripMenuItem_Click);
             // 
-            // editSeparator
+            // toolStripMenuItem6
             // 
-            editSeparator.Name = "toolStripMenuItem6";
-            resources.ApplyResources(editSeparator, "toolStripMenuItem6");
+            toolStripMenuItem6.Name = "toolStripMenuItem6";
+            resources.ApplyResources(toolStripMenuItem6, "toolStripMenuItem6");
             // 
-            // undoMenuItem
+            // useFFMPEG64bitToolStripMenuItem
             // 
-            undoMenuItem.Name = "useFFMPEG64bitToolStripMenuItem";
-            resources.ApplyResources(undoMenuItem, "useFFMPEG64bitToolStripMenuItem");
-            undoMenuItem.Click += new System.EventHandler(useFFMPEG64bitToolStripMenuItem_Click);
+            useFFMPEG64bitToolStripMenuItem.Name = "useFFMPEG64bitToolStripMenuItem";
+            resources.ApplyResources(useFFMPEG64bitToolStripMenuItem, "useFFMPEG64bitToolStripMenuItem");
+            useFFMPEG64bitToolStripMenuItem.Click += new System.EventHandler(useFFMPEG64bitToolStripMenuItem_Click);
             // 
-            // redoMenuItem
+            // useFFMPEG32bitToolStripMenuItem
             // 
-            redoMenuItem.Name = "useFFMPEG32bitToolStripMenuItem";
-            resources.ApplyResources(redoMenuItem, "useFFMPEG32bitToolStripMenuItem");
-            redoMenuItem.Click += new System.EventHandler(useFFMPEG32bitToolStripMenuItem_Click);
+            useFFMPEG32bitToolStripMenuItem.Name = "useFFMPEG32bitToolStripMenuItem";
+            resources.ApplyResources(useFFMPEG32bitToolStripMenuItem, "useFFMPEG32bitToolStripMenuItem");
+            useFFMPEG32bitToolStripMenuItem.Click += new System.EventHandler(useFFMPEG32bitToolStripMenuItem_Click);
             // 
-            // historySeparator
+            // toolStripSeparator3
             // 
-            historySeparator.Name = "toolStripSeparator3";
-            resources.ApplyResources(historySeparator, "toolStripSeparator3");
+            toolStripSeparator3.Name = "toolStripSeparator3";
+            resources.ApplyResources(toolStripSeparator3, "toolStripSeparator3");
             // 
-            // zoomInMenuItem
+            // copyEXIFInformationFromSourceVideoToolStripMenuItem
             // 
-            zoomInMenuItem.CheckOnClick = true;
-            zoomInMenuItem.Name = "copyEXIFInformationFromSourceVideoToolStripMenuItem";
-            resources.ApplyResources(zoomInMenuItem, "copyEXIFInformationFromSourceVideoToolStripMenuItem");
-            zoomInMenuItem.Click += new System.EventHandler(copyEXIFInformationFromSourceVideoToolStripMenuItem_Click);
+            copyEXIFInformationFromSourceVideoToolStripMenuItem.CheckOnClick = true;
+            copyEXIFInformationFromSourceVideoToolStripMenuItem.Name = "copyEXIFInformationFromSourceVideoToolStripMenuItem";
+            resources.ApplyResources(copyEXIFInformationFromSourceVideoToolStripMenuItem, "copyEXIFInformationFromSourceVideoToolStripMenuItem");
+            copyEXIFInformationFromSourceVideoToolStripMenuItem.Click += new System.EventHandler(copyEXIFInformationFromSourceVideoToolStripMenuItem_Click);
             // 
-            // zoomOutMenuItem
+            // keepCreationDateFromSourceVideoToolStripMenuItem
             // 
-            zoomOutMenuItem.CheckOnClick = true;
-            zoomOutMenuItem.Name = "keepCreationDateFromSourceVideoToolStripMenuItem";
-            resources.ApplyResources(zoomOutMenuItem, "keepCreationDateFromSourceVideoToolStripMenuItem");
-            zoomOutMenuItem.Click += new System.EventHandler(keepCreationDateFromSourceVideoToolStripMenuItem_Click);
+            keepCreationDateFromSourceVideoToolStripMenuItem.CheckOnClick = true;
+            keepCreationDateFromSourceVideoToolStripMenuItem.Name = "keepCreationDateFromSourceVideoToolStripMenuItem";
+            resources.ApplyResources(keepCreationDateFromSourceVideoToolStripMenuItem, "keepCreationDateFromSourceVideoToolStripMenuItem");
+            keepCreationDateFromSourceVideoToolStripMenuItem.Click += new System.EventHandler(keepCreationDateFromSourceVideoToolStripMenuItem_Click);
             // 
-            // fitMenuItem
+            // keepLastModificationDateFromSourceVideoToolStripMenuItem
             // 
-            fitMenuItem.CheckOnClick = true;
-            fitMenuItem.Name = "keepLastModificationDateFromSourceVideoToolStripMenuItem";
-            resources.ApplyResources(fitMenuItem, "keepLastModificationDateFromSourceVideoToolStripMenuItem");
-            fitMenuItem.Click += new System.EventHandler(keepLastModificationDateFromSourceVideoToolStripMenuItem_Click);
+            keepLastModificationDateFromSourceVideoToolStripMenuItem.CheckOnClick = true;
+            keepLastModificationDateFromSourceVideoToolStripMenuItem.Name = "keepLastModificationDateFromSourceVideoToolStripMenuItem";
+            resources.ApplyResources(keepLastModificationDateFromSourceVideoToolStripMenuItem, "keepLastModificationDateFromSourceVideoToolStripMenuItem");
+            keepLastModificationDateFromSourceVideoToolStripMenuItem.Click += new System.EventHandler(keepLastModificationDateFromSourceVideoToolStripMenuItem_Click);
             // 
-            // minimizeMenuItem
+            // showConversionResultWindowToolStripMenuItem
             // 
-            minimizeMenuItem.CheckOnClick = true;
-            minimizeMenuItem.Name = "showConversionResultWindowToolStripMenuItem";
-            resources.ApplyResources(minimizeMenuItem, "showConversionResultWindowToolStripMenuItem");
+            showConversionResultWindowToolStripMenuItem.CheckOnClick = true;
+            showConversionResultWindowToolStripMenuItem.Name = "showConversionResultWindowToolStripMenuItem";
+            resources.ApplyResources(showConversionResultWindowToolStripMenuItem, "showConversionResultWindowToolStripMenuItem");
             // 
-            // closeWindowMenuItem
+            // showTestConvertOptionsToolStripMenuItem
             // 
-            closeWindowMenuItem.CheckOnClick = true;
-            closeWindowMenuItem.Name = "showTestConvertOptionsToolStripMenuItem";
-            resources.ApplyResources(closeWindowMenuItem, "showTestConvertOptionsToolStripMenuItem");
+            showTestConvertOptionsToolStripMenuItem.CheckOnClick = true;
+            showTestConvertOptionsToolStripMenuItem.Name = "showTestConvertOptionsToolStripMenuItem";
+            resources.ApplyResources(showTestConvertOptionsToolStripMenuItem, "showTestConvertOptionsToolStripMenuItem");
             // 
-            // logMenuItem
+            // toolsToolStripMenuItem
             // 
-            logMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { mergeMenuItem, restoreMenuItem, maximizeMenuItem, folderSeparator, openFirstOutputMenuItem, renameFirstOutputMenuItem, deleteFirstOutputMenuItem, playFirstOutputMenuItem, showFirstOutputMenuItem });
-            logMenuItem.Name = "tiToolsPlayOutput";
-            resources.ApplyResources(logMenuItem, "tiToolsPlayOutput");
+            toolsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { mergeMenuItem, testConvertToolStripMenuItem, tiToolsFileSizeBitrates, toolStripMenuItem2, tiToolsPlayOutputCommand, tiToolsOpenOutput, tiToolsExploreOutput, tiToolsCopyPathOutput, tiToolsVideoInfoOutput });
+            toolsToolStripMenuItem.Name = "tiToolsPlayOutput";
+            resources.ApplyResources(toolsToolStripMenuItem, "tiToolsPlayOutput");
             // 
             // mergeMenuItem
             // 
@@ -770,63 +770,63 @@ namespace VideoConverterExpert {
             resources.ApplyResources(mergeMenuItem, "convertVideosToolStripMenuItem");
             mergeMenuItem.Click += new System.EventHandler(tsbJoinVideos_Click);
             // 
-            // restoreMenuItem
+            // testConvertToolStripMenuItem
             // 
-            restoreMenuItem.Name = "testConvertToolStripMenuItem";
-            resources.ApplyResources(restoreMenuItem, "testConvertToolStripMenuItem");
-            restoreMenuItem.Click += new System.EventHandler(testConvertToolStripMenuItem_Click);
+            testConvertToolStripMenuItem.Name = "testConvertToolStripMenuItem";
+            resources.ApplyResources(testConvertToolStripMenuItem, "testConvertToolStripMenuItem");
+            testConvertToolStripMenuItem.Click += new System.EventHandler(testConvertToolStripMenuItem_Click);
             // 
-            // maximizeMenuItem
+            // tiToolsFileSizeBitrates
             // 
-            maximizeMenuItem.Name = "tiToolsFileSizeBitrates";
-            resources.ApplyResources(maximizeMenuItem, "tiToolsFileSizeBitrates");
-            maximizeMenuItem.Click += new System.EventHandler(tiToolsFileSizeBitrates_Click);
+            tiToolsFileSizeBitrates.Name = "tiToolsFileSizeBitrates";
+            resources.ApplyResources(tiToolsFileSizeBitrates, "tiToolsFileSizeBitrates");
+            tiToolsFileSizeBitrates.Click += new System.EventHandler(tiToolsFileSizeBitrates_Click);
             // 
-            // folderSeparator
+            // toolStripMenuItem2
             // 
-            folderSeparator.Name = "toolStripMenuItem2";
-            resources.ApplyResources(folderSeparator, "toolStripMenuItem2");
+            toolStripMenuItem2.Name = "toolStripMenuItem2";
+            resources.ApplyResources(toolStripMenuItem2, "toolStripMenuItem2");
             // 
-            // openFirstOutputMenuItem
+            // tiToolsPlayOutputCommand
             // 
-            resources.ApplyResources(openFirstOutputMenuItem, "tiToolsPlayOutputCommand");
-            openFirstOutputMenuItem.Image = App.Localization.ImageResources.media_play;
-            openFirstOutputMenuItem.Name = "tiToolsPlayOutputCommand";
-            openFirstOutputMenuItem.Click += new System.EventHandler(tiToolsPlayOutputCommand_Click);
+            resources.ApplyResources(tiToolsPlayOutputCommand, "tiToolsPlayOutputCommand");
+            tiToolsPlayOutputCommand.Image = App.Localization.ImageResources.media_play;
+            tiToolsPlayOutputCommand.Name = "tiToolsPlayOutputCommand";
+            tiToolsPlayOutputCommand.Click += new System.EventHandler(tiToolsPlayOutputCommand_Click);
             // 
-            // renameFirstOutputMenuItem
+            // tiToolsOpenOutput
             // 
-            resources.ApplyResources(renameFirstOutputMenuItem, "tiToolsOpenOutput");
-            renameFirstOutputMenuItem.Image = App.Localization.ImageResources.flash;
-            renameFirstOutputMenuItem.Name = "tiToolsOpenOutput";
-            renameFirstOutputMenuItem.Click += new System.EventHandler(tiToolsOpenOutput_Click);
+            resources.ApplyResources(tiToolsOpenOutput, "tiToolsOpenOutput");
+            tiToolsOpenOutput.Image = App.Localization.ImageResources.flash;
+            tiToolsOpenOutput.Name = "tiToolsOpenOutput";
+            tiToolsOpenOutput.Click += new System.EventHandler(tiToolsOpenOutput_Click);
             // 
-            // deleteFirstOutputMenuItem
+            // tiToolsExploreOutput
             // 
-            resources.ApplyResources(deleteFirstOutputMenuItem, "tiToolsExploreOutput");
-            deleteFirstOutputMenuItem.Image = App.Localization.ImageResources.folder;
-            deleteFirstOutputMenuItem.Name = "tiToolsExploreOutput";
-            deleteFirstOutputMenuItem.Click += new System.EventHandler(tiToolsExploreOutput_Click);
+            resources.ApplyResources(tiToolsExploreOutput, "tiToolsExploreOutput");
+            tiToolsExploreOutput.Image = App.Localization.ImageResources.folder;
+            tiToolsExploreOutput.Name = "tiToolsExploreOutput";
+            tiToolsExploreOutput.Click += new System.EventHandler(tiToolsExploreOutput_Click);
             // 
-            // playFirstOutputMenuItem
+            // tiToolsCopyPathOutput
             // 
-            resources.ApplyResources(playFirstOutputMenuItem, "tiToolsCopyPathOutput");
-            playFirstOutputMenuItem.Image = App.Localization.ImageResources.copy;
-            playFirstOutputMenuItem.Name = "tiToolsCopyPathOutput";
-            playFirstOutputMenuItem.Click += new System.EventHandler(tiToolsCopyPathOutput_Click);
+            resources.ApplyResources(tiToolsCopyPathOutput, "tiToolsCopyPathOutput");
+            tiToolsCopyPathOutput.Image = App.Localization.ImageResources.copy;
+            tiToolsCopyPathOutput.Name = "tiToolsCopyPathOutput";
+            tiToolsCopyPathOutput.Click += new System.EventHandler(tiToolsCopyPathOutput_Click);
             // 
-            // showFirstOutputMenuItem
+            // tiToolsVideoInfoOutput
             // 
-            resources.ApplyResources(showFirstOutputMenuItem, "tiToolsVideoInfoOutput");
-            showFirstOutputMenuItem.Image = App.Localization.ImageResources.information;
-            showFirstOutputMenuItem.Name = "tiToolsVideoInfoOutput";
-            showFirstOutputMenuItem.Click += new System.EventHandler(tiToolsVideoInfoOutput_Click);
+            resources.ApplyResources(tiToolsVideoInfoOutput, "tiToolsVideoInfoOutput");
+            tiToolsVideoInfoOutput.Image = App.Localization.ImageResources.information;
+            tiToolsVideoInfoOutput.Name = "tiToolsVideoInfoOutput";
+            tiToolsVideoInfoOutput.Click += new System.EventHandler(tiToolsVideoInfoOutput_Click);
             // 
-            // audioMenuItem
+            // languageToolStripMenuItem
             // 
-            audioMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { languages1ToolStripMenuItem, languages2ToolStripMenuItem });
-            audioMenuItem.Name = "languageToolStripMenuItem";
-            resources.ApplyResources(audioMenuItem, "languageToolStripMenuItem");
+            languageToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { languages1ToolStripMenuItem, languages2ToolStripMenuItem });
+            languageToolStripMenuItem.Name = "languageToolStripMenuItem";
+            resources.ApplyResources(languageToolStripMenuItem, "languageToolStripMenuItem");
             // 
             // languages1ToolStripMenuItem
             // 
@@ -838,143 +838,143 @@ namespace VideoConverterExpert {
             languages2ToolStripMenuItem.Name = "languages2ToolStripMenuItem";
             resources.ApplyResources(languages2ToolStripMenuItem, "languages2ToolStripMenuItem");
             // 
-            // formatMenuItem
+            // downloadFreeApplicationsToolStripMenuItem
             // 
-            formatMenuItem.Name = "downloadFreeApplicationsToolStripMenuItem";
-            resources.ApplyResources(formatMenuItem, "downloadFreeApplicationsToolStripMenuItem");
+            downloadFreeApplicationsToolStripMenuItem.Name = "downloadFreeApplicationsToolStripMenuItem";
+            resources.ApplyResources(downloadFreeApplicationsToolStripMenuItem, "downloadFreeApplicationsToolStripMenuItem");
             // 
-            // viewLogMenuItem
+            // buyToolStripMenuItem
             // 
-            viewLogMenuItem.BackColor = System.Drawing.SystemColors.Control;
-            viewLogMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { viewSourceMenuItem, copyMenuItem });
-            resources.ApplyResources(viewLogMenuItem, "buyToolStripMenuItem");
-            viewLogMenuItem.Name = "buyToolStripMenuItem";
+            buyToolStripMenuItem.BackColor = System.Drawing.SystemColors.Control;
+            buyToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { buyApplicationToolStripMenuItem, enterLicenseKeyToolStripMenuItem });
+            resources.ApplyResources(buyToolStripMenuItem, "buyToolStripMenuItem");
+            buyToolStripMenuItem.Name = "buyToolStripMenuItem";
             // 
-            // viewSourceMenuItem
+            // buyApplicationToolStripMenuItem
             // 
-            viewSourceMenuItem.BackColor = System.Drawing.Color.Gold;
-            viewSourceMenuItem.Image = App.Localization.ImageResources.cart_icon_b_24;
-            viewSourceMenuItem.Name = "buyApplicationToolStripMenuItem";
-            resources.ApplyResources(viewSourceMenuItem, "buyApplicationToolStripMenuItem");
-            viewSourceMenuItem.Click += new System.EventHandler(buyApplicationToolStripMenuItem_Click);
+            buyApplicationToolStripMenuItem.BackColor = System.Drawing.Color.Gold;
+            buyApplicationToolStripMenuItem.Image = App.Localization.ImageResources.cart_icon_b_24;
+            buyApplicationToolStripMenuItem.Name = "buyApplicationToolStripMenuItem";
+            resources.ApplyResources(buyApplicationToolStripMenuItem, "buyApplicationToolStripMenuItem");
+            buyApplicationToolStripMenuItem.Click += new System.EventHandler(buyApplicationToolStripMenuItem_Click);
             // 
-            // copyMenuItem
+            // enterLicenseKeyToolStripMenuItem
             // 
-            copyMenuItem.Name = "enterLicenseKeyToolStripMenuItem";
-            resources.ApplyResources(copyMenuItem, "enterLicenseKeyToolStripMenuItem");
-            copyMenuItem.Click += new System.EventHandler(enterLicenseKeyToolStripMenuItem_Click);
+            enterLicenseKeyToolStripMenuItem.Name = "enterLicenseKeyToolStripMenuItem";
+            resources.ApplyResources(enterLicenseKeyToolStripMenuItem, "enterLicenseKeyToolStripMenuItem");
+            enterLicenseKeyToolStripMenuItem.Click += new System.EventHandler(enterLicenseKeyToolStripMenuItem_Click);
             // 
-            // checkUpdateMenuItem
+            // pleaseShareToolStripMenuItem
             // 
-            checkUpdateMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { languageMenuItem, viewMenuItem, zoomMenuItem, presetMenuItem, outputMenuItem });
-            checkUpdateMenuItem.Name = "pleaseShareToolStripMenuItem";
-            resources.ApplyResources(checkUpdateMenuItem, "pleaseShareToolStripMenuItem");
+            pleaseShareToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { shareOnFacebookToolStripMenuItem, shareOnTwitterToolStripMenuItem, shareOnGooglePlusToolStripMenuItem, shareOnLinkedinToolStripMenuItem, shareWithEmailToolStripMenuItem });
+            pleaseShareToolStripMenuItem.Name = "pleaseShareToolStripMenuItem";
+            resources.ApplyResources(pleaseShareToolStripMenuItem, "pleaseShareToolStripMenuItem");
             // 
-            // languageMenuItem
+            // shareOnFacebookToolStripMenuItem
             // 
-            languageMenuItem.Image = App.Localization.ImageResources.facebook_24;
-            languageMenuItem.Name = "shareOnFacebookToolStripMenuItem";
-            resources.ApplyResources(languageMenuItem, "shareOnFacebookToolStripMenuItem");
-            languageMenuItem.Click += new System.EventHandler(shareOnFacebookToolStripMenuItem_Click);
+            shareOnFacebookToolStripMenuItem.Image = App.Localization.ImageResources.facebook_24;
+            shareOnFacebookToolStripMenuItem.Name = "shareOnFacebookToolStripMenuItem";
+            resources.ApplyResources(shareOnFacebookToolStripMenuItem, "shareOnFacebookToolStripMenuItem");
+            shareOnFacebookToolStripMenuItem.Click += new System.EventHandler(shareOnFacebookToolStripMenuItem_Click);
             // 
-            // viewMenuItem
+            // shareOnTwitterToolStripMenuItem
             // 
-            viewMenuItem.Image = App.Localization.ImageResources.twitter_24;
-            viewMenuItem.Name = "shareOnTwitterToolStripMenuItem";
-            resources.ApplyResources(viewMenuItem, "shareOnTwitterToolStripMenuItem");
-            viewMenuItem.Click += new System.EventHandler(shareOnTwitterToolStripMenuItem_Click);
+            shareOnTwitterToolStripMenuItem.Image = App.Localization.ImageResources.twitter_24;
+            shareOnTwitterToolStripMenuItem.Name = "shareOnTwitterToolStripMenuItem";
+            resources.ApplyResources(shareOnTwitterToolStripMenuItem, "shareOnTwitterToolStripMenuItem");
+            shareOnTwitterToolStripMenuItem.Click += new System.EventHandler(shareOnTwitterToolStripMenuItem_Click);
             // 
-            // zoomMenuItem
+            // shareOnGooglePlusToolStripMenuItem
             // 
-            zoomMenuItem.Image = App.Localization.ImageResources.googleplus_24;
-            zoomMenuItem.Name = "shareOnGooglePlusToolStripMenuItem";
-            resources.ApplyResources(zoomMenuItem, "shareOnGooglePlusToolStripMenuItem");
-            zoomMenuItem.Click += new System.EventHandler(shareOnGoogleGlusToolStripMenuItem_Click);
+            shareOnGooglePlusToolStripMenuItem.Image = App.Localization.ImageResources.googleplus_24;
+            shareOnGooglePlusToolStripMenuItem.Name = "shareOnGooglePlusToolStripMenuItem";
+            resources.ApplyResources(shareOnGooglePlusToolStripMenuItem, "shareOnGooglePlusToolStripMenuItem");
+            shareOnGooglePlusToolStripMenuItem.Click += new System.EventHandler(shareOnGoogleGlusToolStripMenuItem_Click);
             // 
-            // presetMenuItem
+            // shareOnLinkedinToolStripMenuItem
             // 
-            presetMenuItem.Image = App.Localization.ImageResources.linkedin_24;
-            presetMenuItem.Name = "shareOnLinkedinToolStripMenuItem";
-            resources.ApplyResources(presetMenuItem, "shareOnLinkedinToolStripMenuItem");
-            presetMenuItem.Click += new System.EventHandler(shareOnLinkedinToolStripMenuItem_Click);
+            shareOnLinkedinToolStripMenuItem.Image = App.Localization.ImageResources.linkedin_24;
+            shareOnLinkedinToolStripMenuItem.Name = "shareOnLinkedinToolStripMenuItem";
+            resources.ApplyResources(shareOnLinkedinToolStripMenuItem, "shareOnLinkedinToolStripMenuItem");
+            shareOnLinkedinToolStripMenuItem.Click += new System.EventHandler(shareOnLinkedinToolStripMenuItem_Click);
             // 
-            // outputMenuItem
+            // shareWithEmailToolStripMenuItem
             // 
-            outputMenuItem.Image = App.Localization.ImageResources.mail;
-            outputMenuItem.Name = "shareWithEmailToolStripMenuItem";
-            resources.ApplyResources(outputMenuItem, "shareWithEmailToolStripMenuItem");
-            outputMenuItem.Click += new System.EventHandler(shareWithEmailToolStripMenuItem_Click);
+            shareWithEmailToolStripMenuItem.Image = App.Localization.ImageResources.mail;
+            shareWithEmailToolStripMenuItem.Name = "shareWithEmailToolStripMenuItem";
+            resources.ApplyResources(shareWithEmailToolStripMenuItem, "shareWithEmailToolStripMenuItem");
+            shareWithEmailToolStripMenuItem.Click += new System.EventHandler(shareWithEmailToolStripMenuItem_Click);
             // 
-            // convertMenuItem
+            // helpToolStripMenuItem
             // 
-            convertMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { addMenuItem, resetMenuItem, fileMenuSeparator, pasteMenuItem, openMenuItem, saveMenuItem, exitMenuItem, toolsMenuSeparator, fullscreenMenuItem, optionsMenuItem, helpMenuItem, aboutMenuItem });
-            convertMenuItem.Name = "helpToolStripMenuItem";
-            resources.ApplyResources(convertMenuItem, "helpToolStripMenuItem");
+            helpToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { helpUsersManualToolStripMenuItem, commandLineArgumentsToolStripMenuItem, toolStripMenuItem4, pleaseDonateToolStripMenuItem, dordeRoPRODUCTCATALOGToolStripMenuItem, followUsOnTwitterToolStripMenuItem, visit4dordeRoWebpageToolStripMenuItem, toolStripMenuItem9, checkForNewVersionEachWeekToolStripMenuItem, feedbackToolStripMenuItem, checkForNewVersionToolStripMenuItem, aboutMenuItem });
+            helpToolStripMenuItem.Name = "helpToolStripMenuItem";
+            resources.ApplyResources(helpToolStripMenuItem, "helpToolStripMenuItem");
             // 
-            // addMenuItem
+            // helpUsersManualToolStripMenuItem
             // 
-            addMenuItem.Image = App.Localization.ImageResources.help2;
-            addMenuItem.Name = "helpUsersManualToolStripMenuItem";
-            resources.ApplyResources(addMenuItem, "helpUsersManualToolStripMenuItem");
-            addMenuItem.Click += new System.EventHandler(helpUsersManualToolStripMenuItem_Click);
+            helpUsersManualToolStripMenuItem.Image = App.Localization.ImageResources.help2;
+            helpUsersManualToolStripMenuItem.Name = "helpUsersManualToolStripMenuItem";
+            resources.ApplyResources(helpUsersManualToolStripMenuItem, "helpUsersManualToolStripMenuItem");
+            helpUsersManualToolStripMenuItem.Click += new System.EventHandler(helpUsersManualToolStripMenuItem_Click);
             // 
-            // fileMenuSeparator
+            // toolStripMenuItem4
             // 
-            fileMenuSeparator.Name = "toolStripMenuItem4";
-            resources.ApplyResources(fileMenuSeparator, "toolStripMenuItem4");
+            toolStripMenuItem4.Name = "toolStripMenuItem4";
+            resources.ApplyResources(toolStripMenuItem4, "toolStripMenuItem4");
             // 
-            // pasteMenuItem
+            // pleaseDonateToolStripMenuItem
             // 
-            pasteMenuItem.BackColor = System.Drawing.Color.Gold;
-            resources.ApplyResources(pasteMenuItem, "pleaseDonateToolStripMenuItem1");
-            pasteMenuItem.Name = "pleaseDonateToolStripMenuItem1";
-            pasteMenuItem.Click += new System.EventHandler(donateToolStripMenuItem_Click);
+            pleaseDonateToolStripMenuItem.BackColor = System.Drawing.Color.Gold;
+            resources.ApplyResources(pleaseDonateToolStripMenuItem, "pleaseDonateToolStripMenuItem1");
+            pleaseDonateToolStripMenuItem.Name = "pleaseDonateToolStripMenuItem1";
+            pleaseDonateToolStripMenuItem.Click += new System.EventHandler(donateToolStripMenuItem_Click);
             // 
-            // openMenuItem
+            // dordeRoPRODUCTCATALOGToolStripMenuItem
             // 
-            resources.ApplyResources(openMenuItem, "dordeRoPRODUCTCATALOGToolStripMenuItem");
-            openMenuItem.ForeColor = System.Drawing.Color.DarkBlue;
-            openMenuItem.Name = "dordeRoPRODUCTCATALOGToolStripMenuItem";
-            openMenuItem.Click += new System.EventHandler(dordeRoPRODUCTCATALOGToolStripMenuItem_Click);
+            resources.ApplyResources(dordeRoPRODUCTCATALOGToolStripMenuItem, "dordeRoPRODUCTCATALOGToolStripMenuItem");
+            dordeRoPRODUCTCATALOGToolStripMenuItem.ForeColor = System.Drawing.Color.DarkBlue;
+            dordeRoPRODUCTCATALOGToolStripMenuItem.Name = "dordeRoPRODUCTCATALOGToolStripMenuItem";
+            dordeRoPRODUCTCATALOGToolStripMenuItem.Click += new System.EventHandler(dordeRoPRODUCTCATALOGToolStripMenuItem_Click);
             // 
-            // saveMenuItem
+            // followUsOnTwitterToolStripMenuItem
             // 
-            saveMenuItem.Image = App.Localization.ImageResources.social_twitter_box_white_icon_24;
-            saveMenuItem.Name = "followUsOnTwitterToolStripMenuItem";
-            resources.ApplyResources(saveMenuItem, "followUsOnTwitterToolStripMenuItem");
-            saveMenuItem.Click += new System.EventHandler(followUsOnTwitterToolStripMenuItem_Click);
+            followUsOnTwitterToolStripMenuItem.Image = App.Localization.ImageResources.social_twitter_box_white_icon_24;
+            followUsOnTwitterToolStripMenuItem.Name = "followUsOnTwitterToolStripMenuItem";
+            resources.ApplyResources(followUsOnTwitterToolStripMenuItem, "followUsOnTwitterToolStripMenuItem");
+            followUsOnTwitterToolStripMenuItem.Click += new System.EventHandler(followUsOnTwitterToolStripMenuItem_Click);
             // 
-            // exitMenuItem
+            // visit4dordeRoWebpageToolStripMenuItem
             // 
-            exitMenuItem.Image = App.Localization.ImageResources.earth;
-            exitMenuItem.Name = "visit4dordeRoWebpageToolStripMenuItem";
-            resources.ApplyResources(exitMenuItem, "visit4dordeRoWebpageToolStripMenuItem");
-            exitMenuItem.Click += new System.EventHandler(visit4dordeRoWebpageToolStripMenuItem_Click);
+            visit4dordeRoWebpageToolStripMenuItem.Image = App.Localization.ImageResources.earth;
+            visit4dordeRoWebpageToolStripMenuItem.Name = "visit4dordeRoWebpageToolStripMenuItem";
+            resources.ApplyResources(visit4dordeRoWebpageToolStripMenuItem, "visit4dordeRoWebpageToolStripMenuItem");
+            visit4dordeRoWebpageToolStripMenuItem.Click += new System.EventHandler(visit4dordeRoWebpageToolStripMenuItem_Click);
             // 
-            // toolsMenuSeparator
+            // toolStripMenuItem9
             // 
-            toolsMenuSeparator.Name = "toolStripMenuItem9";
-            resources.ApplyResources(toolsMenuSeparator, "toolStripMenuItem9");
+            toolStripMenuItem9.Name = "toolStripMenuItem9";
+            resources.ApplyResources(toolStripMenuItem9, "toolStripMenuItem9");
             // 
-            // fullscreenMenuItem
+            // checkForNewVersionEachWeekToolStripMenuItem
             // 
-            fullscreenMenuItem.CheckOnClick = true;
-            fullscreenMenuItem.Name = "checkForNewVersonEachWeekToolStripMenuItem";
-            resources.ApplyResources(fullscreenMenuItem, "checkForNewVersonEachWeekToolStripMenuItem");
+            checkForNewVersionEachWeekToolStripMenuItem.CheckOnClick = true;
+            checkForNewVersionEachWeekToolStripMenuItem.Name = "checkForNewVersonEachWeekToolStripMenuItem";
+            resources.ApplyResources(checkForNewVersionEachWeekToolStripMenuItem, "checkForNewVersonEachWeekToolStripMenuItem");
             // 
-            // optionsMenuItem
+            // feedbackToolStripMenuItem
             // 
-            optionsMenuItem.Image = App.Localization.ImageResources.edit;
-            optionsMenuItem.Name = "feedbackToolStripMenuItem";
-            resources.ApplyResources(optionsMenuItem, "feedbackToolStripMenuItem");
-            optionsMenuItem.Click += new System.EventHandler(feedbackToolStripMenuItem_Click);
+            feedbackToolStripMenuItem.Image = App.Localization.ImageResources.edit;
+            feedbackToolStripMenuItem.Name = "feedbackToolStripMenuItem";
+            resources.ApplyResources(feedbackToolStripMenuItem, "feedbackToolStripMenuItem");
+            feedbackToolStripMenuItem.Click += new System.EventHandler(feedbackToolStripMenuItem_Click);
 
             // 
-            // helpMenuItem
+            // checkForNewVersionToolStripMenuItem
             // 
-            helpMenuItem.Name = "checkForNewVersionToolStripMenuItem";
-            resources.ApplyResources(helpMenuItem, "checkForNewVersionToolStripMenuItem");
-            helpMenuItem.Click += new System.EventHandler(checkForNewVersionToolStripMenuItem_Click);
+            checkForNewVersionToolStripMenuItem.Name = "checkForNewVersionToolStripMenuItem";
+            resources.ApplyResources(checkForNewVersionToolStripMenuItem, "checkForNewVersionToolStripMenuItem");
+            checkForNewVersionToolStripMenuItem.Click += new System.EventHandler(checkForNewVersionToolStripMenuItem_Click);
             // 
             // aboutMenuItem
             // 
@@ -1023,12 +1023,12 @@ namespace VideoConverterExpert {
             thumbnailColumn.Name = "colVideo";
             thumbnailColumn.ReadOnly = true;
             // 
-            // durationColumn
+            // dataGridViewTextBoxColumn1
             // 
-            durationColumn.DataPropertyName = "ind";
-            resources.ApplyResources(durationColumn, "dataGridViewTextBoxColumn1");
-            durationColumn.Name = "dataGridViewTextBoxColumn1";
-            durationColumn.ReadOnly = true;
+            dataGridViewTextBoxColumn1.DataPropertyName = "ind";
+            resources.ApplyResources(dataGridViewTextBoxColumn1, "dataGridViewTextBoxColumn1");
+            dataGridViewTextBoxColumn1.Name = "dataGridViewTextBoxColumn1";
+            dataGridViewTextBoxColumn1.ReadOnly = true;
             // 
             // videoImageColumn
             // 
@@ -1037,11 +1037,11 @@ namespace VideoConverterExpert {
             videoImageColumn.Name = "dataGridViewImageColumn1";
             videoImageColumn.ReadOnly = true;
             // 
-            // resetMenuItem
+            // commandLineArgumentsToolStripMenuItem
             // 
-            resetMenuItem.Name = "commandLineArgumentsToolStripMenuItem";
-            resources.ApplyResources(resetMenuItem, "commandLineArgumentsToolStripMenuItem");
-            resetMenuItem.Click += new System.EventHandler(commandLineArgumentsToolStripMenuItem_Click);
+            commandLineArgumentsToolStripMenuItem.Name = "commandLineArgumentsToolStripMenuItem";
+            resources.ApplyResources(commandLineArgumentsToolStripMenuItem, "commandLineArgumentsToolStripMenuItem");
+            commandLineArgumentsToolStripMenuItem.Click += new System.EventHandler(commandLineArgumentsToolStripMenuItem_Click);
             // 
             // frmMain
             // 

@@ -38,14 +38,14 @@ namespace VideoConverterExpert
         /// </summary>
         private void LoadMenuSettings()
         {
-            zoomInMenuItem.Checked = Settings.Default.CopyEXIF;
-            zoomOutMenuItem.Checked = Settings.Default.KeepCreationDate;
-            fitMenuItem.Checked = Settings.Default.KeepLastModDate;
-            minimizeMenuItem.Checked = Settings.Default.ShowResultWindow;
-            closeWindowMenuItem.Checked = Settings.Default.ShowTestConvertOptions;
-            fullscreenMenuItem.Checked = Settings.Default.CheckWeek;
-            undoMenuItem.Checked = Settings.Default.FFMPEG64Bit == 1;
-            redoMenuItem.Checked = !undoMenuItem.Checked;
+            copyEXIFInformationFromSourceVideoToolStripMenuItem.Checked = Settings.Default.CopyEXIF;
+            keepCreationDateFromSourceVideoToolStripMenuItem.Checked = Settings.Default.KeepCreationDate;
+            keepLastModificationDateFromSourceVideoToolStripMenuItem.Checked = Settings.Default.KeepLastModDate;
+            showConversionResultWindowToolStripMenuItem.Checked = Settings.Default.ShowResultWindow;
+            showTestConvertOptionsToolStripMenuItem.Checked = Settings.Default.ShowTestConvertOptions;
+            checkForNewVersionEachWeekToolStripMenuItem.Checked = Settings.Default.CheckWeek;
+            useFFMPEG64bitToolStripMenuItem.Checked = Settings.Default.FFMPEG64Bit == 1;
+            useFFMPEG32bitToolStripMenuItem.Checked = !useFFMPEG64bitToolStripMenuItem.Checked;
             // ApplyWhenFinishedAction reads these by position; the last one is never read.
             foreach (string action in new string[] { "Shut down", "Sleep", "Hibernate", "Log off", "Lock", "Restart", "Exit", "Open the output's folder", "Do nothing" })
             {
@@ -59,12 +59,12 @@ namespace VideoConverterExpert
 
         public void KeepMenuSettings()
         {
-            Settings.Default.CopyEXIF = zoomInMenuItem.Checked;
-            Settings.Default.KeepCreationDate = zoomOutMenuItem.Checked;
-            Settings.Default.KeepLastModDate = fitMenuItem.Checked;
-            Settings.Default.ShowResultWindow = minimizeMenuItem.Checked;
-            Settings.Default.ShowTestConvertOptions = closeWindowMenuItem.Checked;
-            Settings.Default.CheckWeek = fullscreenMenuItem.Checked;
+            Settings.Default.CopyEXIF = copyEXIFInformationFromSourceVideoToolStripMenuItem.Checked;
+            Settings.Default.KeepCreationDate = keepCreationDateFromSourceVideoToolStripMenuItem.Checked;
+            Settings.Default.KeepLastModDate = keepLastModificationDateFromSourceVideoToolStripMenuItem.Checked;
+            Settings.Default.ShowResultWindow = showConversionResultWindowToolStripMenuItem.Checked;
+            Settings.Default.ShowTestConvertOptions = showTestConvertOptionsToolStripMenuItem.Checked;
+            Settings.Default.CheckWeek = checkForNewVersionEachWeekToolStripMenuItem.Checked;
         }
 
         private void whenFinishedItem_Click(object sender, EventArgs e)
@@ -84,8 +84,8 @@ namespace VideoConverterExpert
             {
                 videoTable.Rows[i]["ind"] = i + 1;
             }
-            statusDurationLabel.Text = Localizer.Translate("Total Videos") + " : " + videoTable.Rows.Count;
-            statusInfoLabel.Text = Localizer.Translate("Total Duration") + " : " + TimeSpan.FromMilliseconds(ListDurationMsecs()).ToString(@"hh\:mm\:ss");
+            slblTotalVideos.Text = Localizer.Translate("Total Videos") + " : " + videoTable.Rows.Count;
+            slblTotalDuration.Text = Localizer.Translate("Total Duration") + " : " + TimeSpan.FromMilliseconds(ListDurationMsecs()).ToString(@"hh\:mm\:ss");
             SetPreviewEnabled(videoTable.Rows.Count > 0);
             dgVideo.AutoResizeColumns();
             dgVideo.AutoResizeRows();
@@ -107,8 +107,8 @@ namespace VideoConverterExpert
         private void SetPreviewEnabled(bool val)
         {
             mediaPanel.Enabled = val;
-            tsbPause.Enabled = val;
-            tsbStop.Enabled = val;
+            tsbCutPlayPreview.Enabled = val;
+            tsbStopPreview.Enabled = val;
             // With no video left in the list the preview is stopped, emptied and let go, so that
             // Play opens a video of the next list.
             if (!val && videoPlayer != null)

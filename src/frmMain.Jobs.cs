@@ -98,7 +98,7 @@ namespace VideoConverterExpert
         private void testConvertToolStripMenuItem_Click(object sender, EventArgs e)
         {
             int secs = Settings.Default.TestConvertSeconds;
-            if (closeWindowMenuItem.Checked)
+            if (showTestConvertOptionsToolStripMenuItem.Checked)
             {
                 frmInputBox f = new frmInputBox(Localizer.Translate("Test Convert"), Localizer.Translate("Seconds of each video to convert :"), secs.ToString(), false);
                 if (f.ShowDialog(this) != DialogResult.OK || !int.TryParse(f.txtValue.Text, out secs) || secs <= 0)
@@ -166,9 +166,9 @@ namespace VideoConverterExpert
                 videoPlayer = new VideoPlayer();
             }
             videoPlayer.Open(fi.Filepath, fi.DurationMsecs);
-            volumeSlider.Maximum = Math.Max(1, fi.DurationMsecs / 1000);
-            videoPlayer.Volume = seekSlider.Value;
-            videoPlayer.Mute = playButton.Checked;
+            msPosition.Maximum = Math.Max(1, fi.DurationMsecs / 1000);
+            videoPlayer.Volume = msVolume.Value;
+            videoPlayer.Mute = btnMute.Checked;
             shownPreviewMsecs = -1;
             videoPlayer.Play();
             previewTimer.Enabled = true;
@@ -182,7 +182,7 @@ namespace VideoConverterExpert
         {
             int position = videoPlayer.Position;
             durationLabel.Text = StrUtils.GetMsecsAsString(position).Substring(0, 8) + " / " + StrUtils.GetMsecsAsString(videoPlayer.DurationMsecs).Substring(0, 8);
-            volumeSlider.Value = Math.Min(volumeSlider.Maximum, position / 1000);
+            msPosition.Value = Math.Min(msPosition.Maximum, position / 1000);
             if (position != shownPreviewMsecs)
             {
                 shownPreviewMsecs = position;
@@ -253,7 +253,7 @@ namespace VideoConverterExpert
         {
             if (videoPlayer != null)
             {
-                videoPlayer.Position = volumeSlider.Value * 1000;
+                videoPlayer.Position = msPosition.Value * 1000;
                 ShowPreview();
             }
         }
@@ -262,7 +262,7 @@ namespace VideoConverterExpert
         {
             if (videoPlayer != null)
             {
-                videoPlayer.Volume = seekSlider.Value;
+                videoPlayer.Volume = msVolume.Value;
             }
         }
 
@@ -270,7 +270,7 @@ namespace VideoConverterExpert
         {
             if (videoPlayer != null)
             {
-                videoPlayer.Mute = playButton.Checked;
+                videoPlayer.Mute = btnMute.Checked;
             }
         }
 
@@ -286,15 +286,15 @@ namespace VideoConverterExpert
         private void useFFMPEG64bitToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Settings.Default.FFMPEG64Bit = 1;
-            undoMenuItem.Checked = true;
-            redoMenuItem.Checked = false;
+            useFFMPEG64bitToolStripMenuItem.Checked = true;
+            useFFMPEG32bitToolStripMenuItem.Checked = false;
         }
 
         private void useFFMPEG32bitToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Settings.Default.FFMPEG64Bit = 0;
-            undoMenuItem.Checked = false;
-            redoMenuItem.Checked = true;
+            useFFMPEG64bitToolStripMenuItem.Checked = false;
+            useFFMPEG32bitToolStripMenuItem.Checked = true;
         }
 
         private void copyEXIFInformationFromSourceVideoToolStripMenuItem_Click(object sender, EventArgs e)
