@@ -12,11 +12,6 @@ namespace App.Localization
         {
             return text;
         }
-
-        public static string Trans(string text)
-        {
-            return Translate(text);
-        }
     }
 
     /// <summary>

@@ -42,7 +42,7 @@ namespace VideoConverterExpert
                         if (frmProgress.Instance != null)
                         {
                             frmProgress.Instance.btnPause.Image = ImageResources.flash1;
-                            frmProgress.Instance.btnPause.Text = Localizer.Trans("Resume");
+                            frmProgress.Instance.btnPause.Text = Localizer.Translate("Resume");
                             frmProgress.Instance.timTime.Enabled = false;
                         }
                     }
@@ -61,7 +61,7 @@ namespace VideoConverterExpert
                 if (frmProgress.Instance != null)
                 {
                     frmProgress.Instance.btnPause.Image = ImageResources.media_pause;
-                    frmProgress.Instance.btnPause.Text = Localizer.Trans("Pause");
+                    frmProgress.Instance.btnPause.Text = Localizer.Translate("Pause");
                     frmProgress.Instance.timTime.Enabled = true;
                 }
                 return;
@@ -330,7 +330,7 @@ namespace VideoConverterExpert
                 }
                 catch (Exception ex)
                 {
-                    errstr += Localizer.Trans("Error could not convert Video") + " : " + ja.InputFiles[0] + " " + ex.Message + "\r\n";
+                    errstr += Localizer.Translate("Error could not convert Video") + " : " + ja.InputFiles[0] + " " + ex.Message + "\r\n";
                 }
                 finally
                 {
@@ -353,7 +353,7 @@ namespace VideoConverterExpert
                             }
                             catch
                             {
-                                errstr += Localizer.Trans("Error. Could not Delete File") + " : " + ja.ResizeOutputFilepaths[j] + "\n\n";
+                                errstr += Localizer.Translate("Error. Could not Delete File") + " : " + ja.ResizeOutputFilepaths[j] + "\n\n";
                             }
                         }
 
@@ -368,7 +368,7 @@ namespace VideoConverterExpert
                             }
                             catch
                             {
-                                errstr += Localizer.Trans("Error. Could not Delete File") + " : " + ja.NormalizeFile + "\n\n";
+                                errstr += Localizer.Translate("Error. Could not Delete File") + " : " + ja.NormalizeFile + "\n\n";
                             }
                         }
 
@@ -383,7 +383,7 @@ namespace VideoConverterExpert
                             }
                             catch
                             {
-                                errstr += Localizer.Trans("Error. Could not Delete File") + " : " + ja.JoinFileWithNoFilter + "\n\n";
+                                errstr += Localizer.Translate("Error. Could not Delete File") + " : " + ja.JoinFileWithNoFilter + "\n\n";
                             }
                         }
 
@@ -398,7 +398,7 @@ namespace VideoConverterExpert
                             }
                             catch
                             {
-                                errstr += Localizer.Trans("Error. Could not Delete File") + " : " + ja.DrawTextFile + "\n\n";
+                                errstr += Localizer.Translate("Error. Could not Delete File") + " : " + ja.DrawTextFile + "\n\n";
                             }
                         }
                     }
@@ -438,7 +438,7 @@ namespace VideoConverterExpert
                 // failed tree shows one child node per message line.
                 if (!lstBatchResult[k].HasError && File.Exists(lstBatchResult[k].Outfilepath))
                 {
-                    s += Localizer.Trans("Conversion succeeded") + " : " + lstBatchResult[k].Outfilepath + "\r\n";
+                    s += Localizer.Translate("Conversion succeeded") + " : " + lstBatchResult[k].Outfilepath + "\r\n";
 
                     TreeNode trn = new TreeNode(lstBatchResult[k].Outfilepath);
                     trn.Tag = lstBatchResult[k].InputFiles;
@@ -447,7 +447,7 @@ namespace VideoConverterExpert
                 else
                 {
                     TreeNode trn = new TreeNode(lstBatchResult[k].Outfilepath);
-                    serr += Localizer.Trans("Conversion failed") + " : " + lstBatchResult[k].Outfilepath + "\r\n";
+                    serr += Localizer.Translate("Conversion failed") + " : " + lstBatchResult[k].Outfilepath + "\r\n";
                     string[] arr = lstBatchResult[k].Msg.Split(new string[] { "\r\n" }, StringSplitOptions.None);
                     for (int l = 0; l < arr.Length; l++)
                     {
@@ -679,18 +679,18 @@ namespace VideoConverterExpert
                     top = 10;
                     g.DrawString(Path.GetFileName(filepath), f, Brushes.DarkBlue, new PointF(left, top));
                     top += f.Height + 4;
-                    string s = Localizer.Trans("Duration") + " : " + fi.DurationStr;
+                    string s = Localizer.Translate("Duration") + " : " + fi.DurationStr;
                     duration = fi.DurationMsecs;
 
                     g.DrawString(s, f, Brushes.DimGray, new PointF(left, top));
                     top += f.Height + 4;
 
-                    string s1 = Localizer.Trans("Video") + " : " + fi.VideoEncoder + " " + fi.VideoSize + " " + fi.VideoBitRate
+                    string s1 = Localizer.Translate("Video") + " : " + fi.VideoEncoder + " " + fi.VideoSize + " " + fi.VideoBitRate
                                     + " " + fi.VideoFrameRate + " " + fi.VideoPixelFormat;
                     g.DrawString(s1, f, Brushes.DimGray, new PointF(left, top));
                     top += f.Height + 4;
 
-                    string s2 = Localizer.Trans("Audio") + " : " + fi.AudioEncoder + " " + fi.AudioSamplingRate +
+                    string s2 = Localizer.Translate("Audio") + " : " + fi.AudioEncoder + " " + fi.AudioSamplingRate +
                         " " + fi.AudioBitRate + " " + fi.AudioChannels + " " + fi.AudioSampleFormat;
                     g.DrawString(s2, f, Brushes.DimGray, new PointF(left, top));
                     f.Dispose();
@@ -711,7 +711,7 @@ namespace VideoConverterExpert
             catch (Exception ex)
             {
                 this.Cursor = null;
-                Messages.ShowError(Localizer.Trans("Error could not Add Video to List !") + " : " + filepath);
+                Messages.ShowError(Localizer.Translate("Error could not Add Video to List !") + " : " + filepath);
             }
             finally
             {
@@ -731,7 +731,7 @@ namespace VideoConverterExpert
             // accepted by IsValidVideo are added.
             if (Directory.GetDirectories(folder_path).Length > 0)
             {
-                DialogResult result1 = Messages.AskYesNo("Would you like to add also Subdirectories ?", Localizer.Trans("Add Subdirectories ?"));
+                DialogResult result1 = Messages.AskYesNo("Would you like to add also Subdirectories ?", Localizer.Translate("Add Subdirectories ?"));
                 if (result1 == DialogResult.Yes)
                 {
                     files = Directory.GetFiles(folder_path, "*.*", SearchOption.AllDirectories);
@@ -778,7 +778,7 @@ namespace VideoConverterExpert
             // The menu item's text is the folder path itself.
             if (!Directory.Exists(e.ClickedItem.Text))
             {
-                Messages.Show(Localizer.Trans("Folder does not exist !") + "\n\n" + e.ClickedItem.Text);
+                Messages.Show(Localizer.Translate("Folder does not exist !") + "\n\n" + e.ClickedItem.Text);
                 return;
             }
             AddFolder(e.ClickedItem.Text);

@@ -140,7 +140,7 @@ namespace VideoConverterExpert
             // The menu item's text is the file path itself.
             if (!File.Exists(e.ClickedItem.Text))
             {
-                Messages.Show(Localizer.Trans("File does not exist !") + "\n\n" + e.ClickedItem.Text);
+                Messages.Show(Localizer.Translate("File does not exist !") + "\n\n" + e.ClickedItem.Text);
                 return;
             }
             AddFile(e.ClickedItem.Text);
