@@ -118,7 +118,7 @@ namespace VideoConverterExpert
                     }
                     if (!Directory.Exists(Path.GetDirectoryName(ja.JoinFile)))
                     {
-                        DirectoryInfo di = Directory.CreateDirectory(Path.GetDirectoryName(ja.JoinFile));
+                        Directory.CreateDirectory(Path.GetDirectoryName(ja.JoinFile));
                     }
                     fp.progressBar1.Maximum = ja.DurationMsecs;
                     fp.progressBar1.Value = 0;
@@ -291,7 +291,7 @@ namespace VideoConverterExpert
                             pr.StartInfo.Arguments = "-tagsfromfile \"" + ja.InputFiles[0] + "\" -exif \"" + FirstOutputFile + "\"";
                             pr.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
                             pr.StartInfo.UseShellExecute = true;
-                            bool r = pr.Start();
+                            pr.Start();
                             while (!pr.HasExited)
                             {
                                 Application.DoEvents();
@@ -308,7 +308,6 @@ namespace VideoConverterExpert
                                 catch { }
                             }
                             pr.Dispose();
-                            pr = null;
                         }
 
                         if (VideoConverterExpert.Properties.Settings.Default.KeepCreationDate)
@@ -461,7 +460,7 @@ namespace VideoConverterExpert
                 ApplyWhenFinishedAction();
                 if (VideoConverterExpert.Properties.Settings.Default.ShowResultWindow)
                 {
-                    DialogResult dr = f.ShowDialog();
+                    f.ShowDialog();
                 }
             }
             else
@@ -656,7 +655,6 @@ namespace VideoConverterExpert
                     // is let go. The finally block still restores the cursor.
                     if (!fi.Success)
                     {
-                        g.Dispose();
                         b.Dispose();
                         return;
                     }
@@ -708,7 +706,7 @@ namespace VideoConverterExpert
 
                 RecentItems.AddRecentFile(filepath);
             }
-            catch (Exception ex)
+            catch
             {
                 this.Cursor = null;
                 Messages.ShowError(Localizer.Translate("Error could not Add Video to List !") + " : " + filepath);

@@ -363,12 +363,12 @@ namespace VideoConverterExpert
 							if (File.Exists(FirstOutputFile))
 							{
 								frmError frmErr = new frmError(Localizer.Translate("Video was produced but operation was completed with Errors !"), errstr);
-								DialogResult r = frmErr.ShowDialog(this);
+								frmErr.ShowDialog(this);
 							}
 							else
 							{
 								frmError frmErr = new frmError(Localizer.Translate("Operation completed with Errors !"), errstr);
-								DialogResult r = frmErr.ShowDialog(this);
+								frmErr.ShowDialog(this);
 							}
 						}
 						else

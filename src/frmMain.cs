@@ -210,10 +210,10 @@ namespace VideoConverterExpert
             lblElapsedTime.Visible = false;
             // The columns are added to a table owned by the form, so this handler must run only
             // once per instance. A second run throws DuplicateNameException.
-            System.Data.DataColumn dc = videoTable.Columns.Add("videoimg", typeof(System.Drawing.Image));
+            videoTable.Columns.Add("videoimg", typeof(System.Drawing.Image));
             videoTable.Columns.Add("ind", typeof(int));
             videoTable.Columns.Add("durationmsecs", typeof(int));
-            System.Data.DataColumn dc2 = videoTable.Columns.Add("videoinfo", typeof(FFMPEGInfo));
+            videoTable.Columns.Add("videoinfo", typeof(FFMPEGInfo));
             dgVideo.DataSource = videoTable;
             SetupForegroundColor();
             ffmpegWorker.DoWork += new DoWorkEventHandler(RunConversion);
@@ -307,7 +307,7 @@ namespace VideoConverterExpert
             previousCompletedSecs = CompletedSecs;
             conversionFinished = false;
             lastFFMpegLine = "";
-            bool b = psFFMpeg.Start();
+            psFFMpeg.Start();
             psFFMpeg.BeginErrorReadLine();
             psFFMpeg.BeginOutputReadLine();
             // Blocks until the encoder exits. After that the field is disposed and set to null, so
