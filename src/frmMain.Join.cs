@@ -31,20 +31,20 @@ namespace VideoConverterExpert
 
 			// The pause branch returns even if the encoder has already exited, so a late click
 			// never starts a second job.
-			if ((ConversionStarted))
+			if (ConversionStarted)
 			{
 				// HasExited throws on a process that the worker has not started yet or has already let go;
 				// such a click is ignored.
 				try
 				{
-					if ((!(psFFMpeg.HasExited)))
+					if (!psFFMpeg.HasExited)
 					{
 						ProcessControl.SuspendProcess(psFFMpeg.Id);
 						ConversionPaused = true;
 						ConversionStarted = false;
 						progressTimer.Enabled = false;
 
-						if ((frmProgress.Instance != null))
+						if (frmProgress.Instance != null)
 						{
 							frmProgress.Instance.btnPause.Image = ImageResources.flash1;
 							frmProgress.Instance.btnPause.Text = Localizer.Translate("Resume");
@@ -55,13 +55,13 @@ namespace VideoConverterExpert
 				catch { }
 				return;
 			}
-			else if ((ConversionPaused))
+			else if (ConversionPaused)
 			{
 				ConversionStarted = true;
 				ConversionPaused = false;
 				progressTimer.Enabled = true;
 				ProcessControl.ResumeProcess(psFFMpeg.Id);
-				if ((frmProgress.Instance != null))
+				if (frmProgress.Instance != null)
 				{
 					frmProgress.Instance.btnPause.Image = ImageResources.media_pause;
 					frmProgress.Instance.btnPause.Text = Localizer.Translate("Pause");
@@ -82,7 +82,7 @@ namespace VideoConverterExpert
 
 				using (frmOutputFormat f = new frmOutputFormat())
 				{
-					if ((f.ShowDialog() == DialogResult.Cancel))
+					if (f.ShowDialog() == DialogResult.Cancel)
 						return;
 					extension = f.Extension;
 
@@ -95,13 +95,13 @@ namespace VideoConverterExpert
 
 				// The value "-1" marks an output name that was declined, and no encoding takes
 				// place.
-				if ((ja.JoinFile == "-1"))
+				if (ja.JoinFile == "-1")
 				{
 					Messages.Info("Operation Skipped because of Output Filename.");
 					return;
 				}
 
-				if ((!(Directory.Exists(Path.GetDirectoryName(ja.JoinFile)))))
+				if (!Directory.Exists(Path.GetDirectoryName(ja.JoinFile)))
 				{
 					try
 					{
@@ -140,10 +140,10 @@ namespace VideoConverterExpert
 				// ConversionStopped is checked before each stage, so a stop ends the chain without
 				// starting another encoder run. A run that wrote no JoinFile ends it too, before a
 				// stage moves that file, and the finally block reports the encoder's error.
-				if ((ConversionStopped))
+				if (ConversionStopped)
 					return;
 
-				if ((Settings.Default.OFTwoPass))
+				if (Settings.Default.OFTwoPass)
 				{
 					CreateFFMpegProcess();
 					// The first pass writes its video to the NUL device. Only the pass data it
@@ -153,49 +153,49 @@ namespace VideoConverterExpert
 					// DoEvents keeps the form responsive while the worker runs. A click on this
 					// button during the wait re-enters this method and reaches the pause branch,
 					// because ConversionStarted is still true.
-					while ((ffmpegWorker.IsBusy))
+					while (ffmpegWorker.IsBusy)
 					{
 						Application.DoEvents();
 					}
 
-					if ((ConversionStopped))
+					if (ConversionStopped)
 						return;
 					
 					CreateFFMpegProcess();
 					psFFMpeg.StartInfo.Arguments = ja.Args + " -pass 2 " + Settings.Default.OF2ndPassParameters + " \"" + ja.JoinFile + "\"";
 					ffmpegWorker.RunWorkerAsync();
-					while ((ffmpegWorker.IsBusy))
+					while (ffmpegWorker.IsBusy)
 					{
 						Application.DoEvents();
 					}
 				}
 				else
 				{
-					if ((ConversionStopped))
+					if (ConversionStopped)
 						return;
 					
 					CreateFFMpegProcess();
 					psFFMpeg.StartInfo.Arguments = ja.Args + " \"" + ja.JoinFile + "\"";
 					ffmpegWorker.RunWorkerAsync();
-					while ((ffmpegWorker.IsBusy))
+					while (ffmpegWorker.IsBusy)
 					{
 						Application.DoEvents();
 					}
 				}
 
-				if ((ConversionStopped) || (!File.Exists(ja.JoinFile)))
+				if (ConversionStopped || !File.Exists(ja.JoinFile))
 					return;
 				
 				// Normalizing takes two runs. The first run's encoder output is parsed into the
 				// arguments for the second run.
-				if ((ja.NormalizeArgs1 != string.Empty))
+				if (ja.NormalizeArgs1 != string.Empty)
 				{
 					File.Move(ja.JoinFile, ja.NormalizeFile);
 
 					CreateFFMpegProcess();
 					psFFMpeg.StartInfo.Arguments = ja.NormalizeArgs1;
 					ffmpegWorker.RunWorkerAsync();
-					while ((ffmpegWorker.IsBusy))
+					while (ffmpegWorker.IsBusy)
 					{
 						Application.DoEvents();
 					}
@@ -203,31 +203,31 @@ namespace VideoConverterExpert
 					ja.NormalizeArgs2 = JoinArgsHelper.GetNormalizeArgs(ja.NormalizeArgs2, LastFFMpegOutput);
 					// An empty result means no second run is needed. The file is moved back, and
 					// NormalizeFile is cleared so cleanup does not look for it.
-					if ((ja.NormalizeArgs2 != string.Empty))
+					if (ja.NormalizeArgs2 != string.Empty)
 					{
-						if ((ConversionStopped))
+						if (ConversionStopped)
 							return;
 						
 						CreateFFMpegProcess();
 						psFFMpeg.StartInfo.Arguments = ja.NormalizeArgs2 + " \"" + ja.JoinFile + "\"";
 						ffmpegWorker.RunWorkerAsync();
-						while ((ffmpegWorker.IsBusy))
+						while (ffmpegWorker.IsBusy)
 						{
 							Application.DoEvents();
 						}
 					}
 					else
 					{
-						if ((ConversionStopped))
+						if (ConversionStopped)
 							return;
 						File.Move(ja.NormalizeFile, ja.JoinFile);
 						ja.NormalizeFile = "";
 					}
 				}
 
-				if ((ja.DrawTextArgs != string.Empty))
+				if (ja.DrawTextArgs != string.Empty)
 				{
-					if ((ConversionStopped) || (!File.Exists(ja.JoinFile)))
+					if (ConversionStopped || !File.Exists(ja.JoinFile))
 						return;
 					// Each post-processing stage renames the current result to its own temporary
 					// file and writes JoinFile again. This keeps JoinFile as the latest output,
@@ -236,22 +236,22 @@ namespace VideoConverterExpert
 					CreateFFMpegProcess();
 					psFFMpeg.StartInfo.Arguments = ja.DrawTextArgs + " \"" + ja.JoinFile + "\"";
 					ffmpegWorker.RunWorkerAsync();
-					while ((ffmpegWorker.IsBusy))
+					while (ffmpegWorker.IsBusy)
 					{
 						Application.DoEvents();
 					}
 				}
 
-				if ((ja.JoinFileWithNoFilter != string.Empty))
+				if (ja.JoinFileWithNoFilter != string.Empty)
 				{
-					if ((ConversionStopped) || (!File.Exists(ja.JoinFile)))
+					if (ConversionStopped || !File.Exists(ja.JoinFile))
 						return;
 					File.Move(ja.JoinFile, ja.JoinFileWithNoFilter);
 
 					CreateFFMpegProcess();
 					psFFMpeg.StartInfo.Arguments = ja.JoinArgsWithNoFilter + " \"" + ja.JoinFile + "\"";
 					ffmpegWorker.RunWorkerAsync();
-					while ((ffmpegWorker.IsBusy))
+					while (ffmpegWorker.IsBusy)
 					{
 						Application.DoEvents();
 					}
@@ -264,14 +264,14 @@ namespace VideoConverterExpert
 				ConversionProgressTime = 0;
 				ConversionStarted = false;
 
-				if ((frmProgress.Instance != null) && (frmProgress.Instance.Visible))
+				if (frmProgress.Instance != null && frmProgress.Instance.Visible)
 				{
 					frmProgress.Instance.Close();
 				}
 
 				SetControlsEnabled(true);
 
-				if ((ja != null))
+				if (ja != null)
 				{
 					// A temporary file that cannot be deleted is added to errstr. This shows the
 					// error dialog and suppresses the when-finished action.
@@ -279,7 +279,7 @@ namespace VideoConverterExpert
 					{
 						try
 						{
-							if ((File.Exists(ja.ResizeOutputFilepaths[i])))
+							if (File.Exists(ja.ResizeOutputFilepaths[i]))
 							{
 								File.Delete(ja.ResizeOutputFilepaths[i]);
 							}
@@ -294,7 +294,7 @@ namespace VideoConverterExpert
 					{
 						try
 						{
-							if ((File.Exists(ja.AudioVolumeFile)))
+							if (File.Exists(ja.AudioVolumeFile))
 							{
 								File.Delete(ja.AudioVolumeFile);
 							}
@@ -309,7 +309,7 @@ namespace VideoConverterExpert
 					{
 						try
 						{
-							if ((File.Exists(ja.NormalizeFile)))
+							if (File.Exists(ja.NormalizeFile))
 							{
 								File.Delete(ja.NormalizeFile);
 							}
@@ -324,7 +324,7 @@ namespace VideoConverterExpert
 					{
 						try
 						{
-							if ((File.Exists(ja.JoinFileWithNoFilter)))
+							if (File.Exists(ja.JoinFileWithNoFilter))
 							{
 								File.Delete(ja.JoinFileWithNoFilter);
 							}
@@ -339,7 +339,7 @@ namespace VideoConverterExpert
 					{
 						try
 						{
-							if ((File.Exists(ja.DrawTextFile)))
+							if (File.Exists(ja.DrawTextFile))
 							{
 								File.Delete(ja.DrawTextFile);
 							}
@@ -351,14 +351,14 @@ namespace VideoConverterExpert
 					}
 					
 					// A stopped job gets no message and no finished action.
-					if ((!(ConversionStopped)))
+					if (!ConversionStopped)
 					{
-						if ((errstr == string.Empty))
+						if (errstr == string.Empty)
 						{
 							ApplyWhenFinishedAction();
 						}
 
-						if ((errstr != string.Empty))
+						if (errstr != string.Empty)
 						{
 							if (File.Exists(FirstOutputFile))
 							{
@@ -373,7 +373,7 @@ namespace VideoConverterExpert
 						}
 						else
 						{
-							if ((Settings.Default.ShowMsgOnSuccess))
+							if (Settings.Default.ShowMsgOnSuccess)
 							{
 								Messages.Info("Operation completed successfully !");
 							}
