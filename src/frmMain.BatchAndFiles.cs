@@ -7,6 +7,7 @@ using System.Data;
 using System.Drawing;
 using System.Diagnostics;
 using App.Localization;
+using VideoConverterExpert.Properties;
 using Microsoft.Win32;
 using System.Threading;
 
@@ -174,14 +175,14 @@ namespace VideoConverterExpert
                         }
                     }
 
-                    if (VideoConverterExpert.Properties.Settings.Default.OFTwoPass)
+                    if (Settings.Default.OFTwoPass)
                     {
                         //first pass
                         if (ConversionStopped) return;
                         CreateFFMpegProcess();
                         // The first pass writes to the Windows null device. Only its pass
                         // statistics are used by the second pass, which writes the real file.
-                        psFFMpeg.StartInfo.Arguments = ja.Args + " -pass 1 " + VideoConverterExpert.Properties.Settings.Default.OF1stPassParameters + " NUL ";
+                        psFFMpeg.StartInfo.Arguments = ja.Args + " -pass 1 " + Settings.Default.OF1stPassParameters + " NUL ";
                         ffmpegWorker.RunWorkerAsync();
                         while (ffmpegWorker.IsBusy)
                         {
@@ -190,7 +191,7 @@ namespace VideoConverterExpert
 
                         if (ConversionStopped) return;
                         CreateFFMpegProcess();
-                        psFFMpeg.StartInfo.Arguments = ja.Args + " -pass 2 " + VideoConverterExpert.Properties.Settings.Default.OF2ndPassParameters + " \"" + ja.JoinFile + "\"";
+                        psFFMpeg.StartInfo.Arguments = ja.Args + " -pass 2 " + Settings.Default.OF2ndPassParameters + " \"" + ja.JoinFile + "\"";
                         ffmpegWorker.RunWorkerAsync();
                         while (ffmpegWorker.IsBusy)
                         {
@@ -218,7 +219,7 @@ namespace VideoConverterExpert
                         // it back into JoinFile, so JoinFile always holds the latest stage. The
                         // target of File.Move must not exist, or Move throws and the job is
                         // reported as failed.
-                        System.IO.File.Move(ja.JoinFile, ja.NormalizeFile);
+                        File.Move(ja.JoinFile, ja.NormalizeFile);
                         CreateFFMpegProcess();
                         psFFMpeg.StartInfo.Arguments = ja.NormalizeArgs1;
                         ffmpegWorker.RunWorkerAsync();
@@ -284,7 +285,7 @@ namespace VideoConverterExpert
                     // if the final output exists.
                     if (File.Exists(FirstOutputFile))
                     {
-                        if (VideoConverterExpert.Properties.Settings.Default.CopyEXIF)
+                        if (Settings.Default.CopyEXIF)
                         {
                             Process pr = new Process();
                             pr.StartInfo.FileName = Path.Combine(Application.StartupPath, "exiftool.exe");
@@ -310,7 +311,7 @@ namespace VideoConverterExpert
                             pr.Dispose();
                         }
 
-                        if (VideoConverterExpert.Properties.Settings.Default.KeepCreationDate)
+                        if (Settings.Default.KeepCreationDate)
                         {
                             FileInfo firin = new FileInfo(ja.InputFiles[0]);
                             FileInfo firout = new FileInfo(FirstOutputFile);
@@ -318,7 +319,7 @@ namespace VideoConverterExpert
                             firout.CreationTimeUtc = firin.CreationTimeUtc;
                         }
 
-                        if (VideoConverterExpert.Properties.Settings.Default.KeepLastModDate)
+                        if (Settings.Default.KeepLastModDate)
                         {
                             FileInfo firin = new FileInfo(ja.InputFiles[0]);
                             FileInfo firout = new FileInfo(FirstOutputFile);
@@ -345,9 +346,9 @@ namespace VideoConverterExpert
                         {
                             try
                             {
-                                if (System.IO.File.Exists(ja.ResizeOutputFilepaths[j]))
+                                if (File.Exists(ja.ResizeOutputFilepaths[j]))
                                 {
-                                    System.IO.File.Delete(ja.ResizeOutputFilepaths[j]);
+                                    File.Delete(ja.ResizeOutputFilepaths[j]);
                                 }
                             }
                             catch
@@ -360,9 +361,9 @@ namespace VideoConverterExpert
                         {
                             try
                             {
-                                if (System.IO.File.Exists(ja.NormalizeFile))
+                                if (File.Exists(ja.NormalizeFile))
                                 {
-                                    System.IO.File.Delete(ja.NormalizeFile);
+                                    File.Delete(ja.NormalizeFile);
                                 }
                             }
                             catch
@@ -375,9 +376,9 @@ namespace VideoConverterExpert
                         {
                             try
                             {
-                                if (System.IO.File.Exists(ja.JoinFileWithNoFilter))
+                                if (File.Exists(ja.JoinFileWithNoFilter))
                                 {
-                                    System.IO.File.Delete(ja.JoinFileWithNoFilter);
+                                    File.Delete(ja.JoinFileWithNoFilter);
                                 }
                             }
                             catch
@@ -390,9 +391,9 @@ namespace VideoConverterExpert
                         {
                             try
                             {
-                                if (System.IO.File.Exists(ja.DrawTextFile))
+                                if (File.Exists(ja.DrawTextFile))
                                 {
-                                    System.IO.File.Delete(ja.DrawTextFile);
+                                    File.Delete(ja.DrawTextFile);
                                 }
                             }
                             catch
@@ -458,7 +459,7 @@ namespace VideoConverterExpert
             if (!Messages.RunFromCommandLine)
             {
                 ApplyWhenFinishedAction();
-                if (VideoConverterExpert.Properties.Settings.Default.ShowResultWindow)
+                if (Settings.Default.ShowResultWindow)
                 {
                     f.ShowDialog();
                 }
@@ -554,7 +555,7 @@ namespace VideoConverterExpert
             // the new instance each time.
             psFFMpeg = new Process();
             // A setting of 1 selects the 64-bit encoder. Any other value selects the 32-bit one.
-            if (VideoConverterExpert.Properties.Settings.Default.FFMPEG64Bit == 1)
+            if (Settings.Default.FFMPEG64Bit == 1)
             {
                 psFFMpeg.StartInfo.FileName = "ffmpeg64";
             }
