@@ -889,7 +889,7 @@ namespace VideoConverterExpert {
             shareOnGooglePlusToolStripMenuItem.Image = App.Localization.ImageResources.googleplus_24;
             shareOnGooglePlusToolStripMenuItem.Name = "shareOnGooglePlusToolStripMenuItem";
             resources.ApplyResources(shareOnGooglePlusToolStripMenuItem, "shareOnGooglePlusToolStripMenuItem");
-            shareOnGooglePlusToolStripMenuItem.Click += new System.EventHandler(shareOnGoogleGlusToolStripMenuItem_Click);
+            shareOnGooglePlusToolStripMenuItem.Click += new System.EventHandler(shareOnGooglePlusToolStripMenuItem_Click);
             // 
             // shareOnLinkedinToolStripMenuItem
             // 

@@ -399,7 +399,7 @@ namespace VideoConverterExpert
             OpenFile("https://twitter.com/intent/tweet?text=" + HttpUtility.UrlEncode(Application.ProductName) + "&url=" + HttpUtility.UrlEncode(Settings.Default.WebPage));
         }
 
-        private void shareOnGoogleGlusToolStripMenuItem_Click(object sender, EventArgs e)
+        private void shareOnGooglePlusToolStripMenuItem_Click(object sender, EventArgs e)
         {
             OpenFile("https://plus.google.com/share?url=" + HttpUtility.UrlEncode(Settings.Default.WebPage));
         }
