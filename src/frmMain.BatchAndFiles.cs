@@ -2,13 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO;
-using System.Xml.Serialization;
 using System.Data;
 using System.Drawing;
 using System.Diagnostics;
 using App.Localization;
 using VideoConverterExpert.Properties;
-using Microsoft.Win32;
 using System.Threading;
 
 namespace VideoConverterExpert

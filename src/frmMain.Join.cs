@@ -1,18 +1,8 @@
-using LumenWorks.Framework.IO.Csv;
 using System;
-using System.Data.OleDb;
-using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
-using System.Runtime.CompilerServices;
-using System.Web;
 using System.Windows.Forms;
-using ExcelDataReader;
-using VideoConverterExpert;
 using VideoConverterExpert.Properties;
 using App.Localization;
-using System.Data.SqlClient;
-using System.Resources;
 
 namespace VideoConverterExpert
 {

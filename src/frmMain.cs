@@ -1,13 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Data;
 using System.Diagnostics;
-using System.Drawing;
 using System.IO;
-using System.Web;
 using System.Windows.Forms;
-using App.Localization;
 using VideoConverterExpert.Properties;
 
 namespace VideoConverterExpert
